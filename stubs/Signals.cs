@@ -40,6 +40,9 @@ namespace Crestron.Logos.SplusObjects
         public StringInput(uint index, int capacity, SplusObject owner) : base(capacity, owner) { }
         public List<InputChangeHandlerWrapper> OnSerialChange { get; } = new List<InputChangeHandlerWrapper>();
 
+        public static bool operator ==(CrestronString a, StringInput b) { return a == (CrestronString)b; }
+        public static bool operator !=(CrestronString a, StringInput b) { return a != (CrestronString)b; }
+
         public virtual void Drive(string text)
         {
             lock (Processor.Gate) Value = text;

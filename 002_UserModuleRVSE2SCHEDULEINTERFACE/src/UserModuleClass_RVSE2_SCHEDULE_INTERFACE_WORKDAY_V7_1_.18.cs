@@ -4,20 +4,6 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
 {
     public partial class UserModuleClass_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_ : Crestron.Logos.SplusObjects.SplusObject
     {
-        private Crestron.Logos.SplusObjects.DigitalInput DEBUG_LOGIC;
-        private Crestron.Logos.SplusObjects.DigitalOutput AUTO_UPDATE_NEED_SCHED;
-        private Crestron.Logos.SplusObjects.DigitalOutput AUTO_UPDATE_PROCESS_ACTIVE;
-        private Crestron.Logos.SplusObjects.AnalogOutput CURRENT_MEETING_INFO_REQUEST_MODE;
-        private Crestron.Logos.SplusObjects.AnalogOutput NEXT_MEETING_INFO_REQUEST_MODE;
-        private Crestron.Logos.SplusObjects.StringOutput CURRENT_MEETING_REQUIRED_ATTENDEES__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput CURRENT_MEETING_OPTIONAL_ATTENDEES__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput NEXT_RESERVATION_REQUIRED_ATTENDEES__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput NEXT_RESERVATION_OPTIONAL_ATTENDEES__DOLLAR__;
-        private EVENTDATA[] AUTOUPDATEMEETINGEVENT;
-        private ushort G_BHAVEAUTOUPDATESCHEDULE;
-        private Crestron.Logos.SplusObjects.CrestronString G_SDATETODAY;
-        private Crestron.Logos.SplusObjects.CrestronString G_SAUTOUPDATEDATE;
-        private ushort G_IAUTOUPDATESTOREDEVENTCOUNT;
         /// <summary>
         /// This parses a calendar XML reply piece by piece as a small state machine: 1 is the top
         /// level, 4 is the subject and 7 is the attendees. It fills the attendee outputs for the

@@ -604,7 +604,7 @@ object RESERVE_NOW_OnPush_12(Object __EventInfo__)
                 __context__.SourceCodeLine = 9849;
                 // Without time selection, one check covers the fixed duration starting now. Its
                 // result is pulsed on SET_RESERVE_NOW_CONFIRM and then cleared.
-                SET_RESERVE_NOW_CONFIRM.Value = (int) ((SETRESERVENOWSTARTEND( __context__ ,0, (ushort)( RESERVE_NOW_DURATION .UshortValue ))));
+                SET_RESERVE_NOW_CONFIRM.Value = (ushort) ((SETRESERVENOWSTARTEND( __context__ ,0, (ushort)( RESERVE_NOW_DURATION .UshortValue ))));
                 __context__.SourceCodeLine = 9850;
                 SET_RESERVE_NOW_CONFIRM.Value = (ushort) (0);
                 } 
@@ -660,9 +660,9 @@ object RESERVE_NOW_SELECT_30_OnPush_14(Object __EventInfo__)
             __context__.SourceCodeLine = 9864;
             // Start and end must both be set before RESERVENOW runs, because the request uses
             // them.
-            G_SRESERVENOWDTSTART  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , (ushort)( SELECT30MIN ) , "Start")  ) ; 
+            G_SRESERVENOWDTSTART  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , SELECT30MIN , "Start")  ) ; 
             __context__.SourceCodeLine = 9865;
-            G_SRESERVENOWDTEND  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , (ushort)( SELECT30MIN ) , "End")  ) ; 
+            G_SRESERVENOWDTEND  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , SELECT30MIN , "End")  ) ; 
             __context__.SourceCodeLine = 9866;
             RESERVENOW (  __context__  ) ; 
             }
@@ -687,9 +687,9 @@ object RESERVE_NOW_SELECT_60_OnPush_15(Object __EventInfo__)
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( RESERVE_NOW_SELECT_60_MODE .Value == 0 ))  ) ) 
             {
             __context__.SourceCodeLine = 9874;
-            G_SRESERVENOWDTSTART  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , (ushort)( SELECT60MIN ) , "Start")  ) ; 
+            G_SRESERVENOWDTSTART  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , SELECT60MIN , "Start")  ) ; 
             __context__.SourceCodeLine = 9875;
-            G_SRESERVENOWDTEND  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , (ushort)( SELECT60MIN ) , "End")  ) ; 
+            G_SRESERVENOWDTEND  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , SELECT60MIN , "End")  ) ; 
             __context__.SourceCodeLine = 9876;
             RESERVENOW (  __context__  ) ; 
             }
@@ -714,9 +714,9 @@ object RESERVE_NOW_SELECT_90_OnPush_16(Object __EventInfo__)
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( RESERVE_NOW_SELECT_90_MODE .Value == 0 ))  ) ) 
             {
             __context__.SourceCodeLine = 9884;
-            G_SRESERVENOWDTSTART  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , (ushort)( SELECT90MIN ) , "Start")  ) ; 
+            G_SRESERVENOWDTSTART  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , SELECT90MIN , "Start")  ) ; 
             __context__.SourceCodeLine = 9885;
-            G_SRESERVENOWDTEND  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , (ushort)( SELECT90MIN ) , "End")  ) ; 
+            G_SRESERVENOWDTEND  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , SELECT90MIN , "End")  ) ; 
             __context__.SourceCodeLine = 9886;
             RESERVENOW (  __context__  ) ; 
             }

@@ -722,6 +722,169 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             
             }
             
+        /// <summary>
+        /// Time left until the end of the current meeting (ITYPE 1) or of the started one (ITYPE
+        /// 2), in FORMATTIMEDIFF's words, for example "25 Min". Empty when there is no such meeting.
+        /// </summary>
+        private CrestronString TIMEREMAINING( Crestron.Logos.SplusObjects.SplusExecutionContext __context__, ushort ITYPE ) 
+            { 
+            CrestronString SREMAINING;
+            SREMAINING  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 25, this );
+            
+            ushort IEVENT = 0;
+            
+            
+            __context__.SourceCodeLine = 1412;
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
+                {
+                __context__.SourceCodeLine = 1414;
+                Trace( "\r\n** TimeRemaining **\r\n") ; 
+                __context__.SourceCodeLine = 1415;
+                Trace( "  Type:{0:d}\r\n", ITYPE ) ; 
+                }
+            
+            __context__.SourceCodeLine = 1418;
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (ITYPE == 1))  ) ) 
+                {
+                __context__.SourceCodeLine = 1420;
+                IEVENT = (ushort) ( G_ICURRENTEVENTNUM ) ; 
+                }
+            
+            else 
+                {
+                __context__.SourceCodeLine = 1422;
+                if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (ITYPE == 2))  ) ) 
+                    {
+                    __context__.SourceCodeLine = 1424;
+                    IEVENT = (ushort) ( G_ISTARTEDEVENTNUM ) ; 
+                    }
+                
+                }
+            
+            __context__.SourceCodeLine = 1428;
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (IEVENT > 0))  ) ) 
+                {
+                __context__.SourceCodeLine = 1430;
+                SREMAINING  .UpdateValue ( FORMATTIMEDIFF (  __context__ , TIMEDIFF (  __context__ , (ushort)( 2 ) , G_SDATETODAY, G_SCURRENTTIME, MEETINGEVENT[ IEVENT ].ENDDATE, MEETINGEVENT[ IEVENT ].ENDTIME) )  ) ; 
+                }
+            
+            __context__.SourceCodeLine = 1433;
+            return ( SREMAINING ) ; 
+            
+            }
+            
+        /// <summary>
+        /// Length of the current meeting in minutes, from TIMEDIFF's "HH:MM".
+        /// </summary>
+        private ushort DURATIONMIN( Crestron.Logos.SplusObjects.SplusExecutionContext __context__ ) 
+            { 
+            __context__.SourceCodeLine = 1440;
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
+                {
+                __context__.SourceCodeLine = 1442;
+                Trace( "\r\n** DurationMin **\r\n") ; 
+                }
+            
+            __context__.SourceCodeLine = 1445;
+            return (ushort)( TIMETOINTEGER (  __context__ , TIMEDIFF (  __context__ , (ushort)( 2 ) , MEETINGEVENT[ G_ICURRENTEVENTNUM ].STARTDATE, MEETINGEVENT[ G_ICURRENTEVENTNUM ].STARTTIME, MEETINGEVENT[ G_ICURRENTEVENTNUM ].ENDDATE, MEETINGEVENT[ G_ICURRENTEVENTNUM ].ENDTIME) , (ushort)( 2 ) ) ) ; 
+            
+            }
+            
+        /// <summary>
+        /// Minutes since the current meeting started, from TIMEDIFF's "HH:MM".
+        /// </summary>
+        private ushort ELAPSEDTIMEMIN( Crestron.Logos.SplusObjects.SplusExecutionContext __context__ ) 
+            { 
+            __context__.SourceCodeLine = 1452;
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
+                {
+                __context__.SourceCodeLine = 1454;
+                Trace( "\r\n** ElapsedTimeMin **\r\n") ; 
+                }
+            
+            __context__.SourceCodeLine = 1457;
+            return (ushort)( TIMETOINTEGER (  __context__ , TIMEDIFF (  __context__ , (ushort)( 2 ) , MEETINGEVENT[ G_ICURRENTEVENTNUM ].STARTDATE, MEETINGEVENT[ G_ICURRENTEVENTNUM ].STARTTIME, G_SDATETODAY, G_SCURRENTTIME) , (ushort)( 2 ) ) ) ; 
+            
+            }
+            
+        /// <summary>
+        /// Places the current time on the calendar page that is shown: page CURRENT_PAGE holds
+        /// FIELD_QTY half-hour blocks. Before the page the bar graph reads 0, after it full scale,
+        /// and within it the share of the page's minutes that have passed.
+        /// </summary>
+        private void SETCURRENTTIMEBARGRAPHVALUE( Crestron.Logos.SplusObjects.SplusExecutionContext __context__ ) 
+            { 
+            ushort IFIRSTBLOCK = 0;
+            
+            ushort ILASTBLOCK = 0;
+            
+            
+            __context__.SourceCodeLine = 1466;
+            IFIRSTBLOCK = (ushort) ( (((CURRENT_PAGE  .UshortValue - 1) * FIELD_QTY  .UshortValue) + 1) ) ; 
+            __context__.SourceCodeLine = 1467;
+            ILASTBLOCK = (ushort) ( (CURRENT_PAGE  .UshortValue * FIELD_QTY  .UshortValue) ) ; 
+            __context__.SourceCodeLine = 1469;
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
+                {
+                __context__.SourceCodeLine = 1471;
+                Trace( "\r\n** SetCurrentTimeBargraphValue **\r\n") ; 
+                __context__.SourceCodeLine = 1472;
+                Trace( "  Block:{0:d} Page blocks:{1:d}-{2:d}\r\n", G_ICURRENTTIMEBLOCK, IFIRSTBLOCK, ILASTBLOCK ) ; 
+                }
+            
+            __context__.SourceCodeLine = 1475;
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (G_ICURRENTTIMEBLOCK < IFIRSTBLOCK))  ) ) 
+                {
+                __context__.SourceCodeLine = 1477;
+                CURRENT_TIME_BARGRAPH_VALUE  .Value = (ushort) ( 0 ) ; 
+                }
+            
+            else 
+                {
+                __context__.SourceCodeLine = 1479;
+                if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (G_ICURRENTTIMEBLOCK > ILASTBLOCK))  ) ) 
+                    {
+                    __context__.SourceCodeLine = 1481;
+                    CURRENT_TIME_BARGRAPH_VALUE  .Value = (ushort) ( 65535 ) ; 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 1485;
+                    // Each block is 30 minutes, so the page starts at minute (first block - 1) * 30.
+                    CURRENT_TIME_BARGRAPH_VALUE  .Value = (ushort) ( ((G_ICURRENTTIMEMIN - ((IFIRSTBLOCK - 1) * 30)) * 65535) / (FIELD_QTY  .UshortValue * 30) ) ; 
+                    }
+                
+                }
+            
+            
+            }
+            
+        /// <summary>
+        /// With EN_FREEBUSY_ATTRIBUTEDATA on, sends the date and time the room stays free until as
+        /// "YYYY-MM-DDTHH:MM:SS". STIME may be "HH:MM" or "HH:MM:SS".
+        /// </summary>
+        private void SENDFREEBUSYATTRIBUTEDATA( Crestron.Logos.SplusObjects.SplusExecutionContext __context__, Crestron.Logos.SplusObjects.CrestronString SDATE , Crestron.Logos.SplusObjects.CrestronString STIME ) 
+            { 
+            __context__.SourceCodeLine = 1496;
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
+                {
+                __context__.SourceCodeLine = 1498;
+                Trace( "\r\n** SendFreeBusyAttributeData **\r\n") ; 
+                __context__.SourceCodeLine = 1499;
+                Trace( "  Date:{0} Time:{1}\r\n", SDATE, STIME ) ; 
+                }
+            
+            __context__.SourceCodeLine = 1502;
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( EN_FREEBUSY_ATTRIBUTEDATA  .Value)  ) ) 
+                {
+                __context__.SourceCodeLine = 1504;
+                TO_RV_FREEBUSY_ATTRIBUTEDATA__DOLLAR__  .UpdateValue ( SDATE + "T" + Crestron.Logos.SplusLibrary.Functions.Left( STIME + ":00", (int)( 8 ) )  ) ; 
+                }
+            
+            
+            }
+            
         
     }
 }

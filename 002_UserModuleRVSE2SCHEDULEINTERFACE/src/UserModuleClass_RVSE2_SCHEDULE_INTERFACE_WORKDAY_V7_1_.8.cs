@@ -307,7 +307,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 // welcome message is blanked before the request so the text from the previous
                 // meeting is not shown. The stored ID is set before sending, so a later call for
                 // the same meeting does not ask again.
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue  ( ( Functions.Not( G_BHAVEMEETINGPRESETMODULE ))&& Functions.TestForTrue  ( ( Functions.BoolToInt ( G_SCURRENTMEETINGWELCOMEMSGID != MEETINGEVENT[ ISELECTEDEVENT ] . MEETINGID ))  ) )  ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue  ( ( Functions.Not( G_BHAVEMEETINGPRESETMODULE )) ) && Functions.TestForTrue  ( ( Functions.BoolToInt ( G_SCURRENTMEETINGWELCOMEMSGID != MEETINGEVENT[ ISELECTEDEVENT ] . MEETINGID ))  )  ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 3956;
                     G_SCURRENTWELCOMEMSG  .UpdateValue ( ""  ) ; 
