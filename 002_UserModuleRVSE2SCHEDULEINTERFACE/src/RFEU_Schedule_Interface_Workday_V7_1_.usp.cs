@@ -288,7 +288,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 if (Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( STEXT ) > ICOLUMNWIDTH ))  ))  {
                     {
                     __context__.SourceCodeLine = 4947;
-                    // Left leaves STEXT unchanged. Only the Remove below shortens it.
+                    // Left leaves STEXT unchanged. Only a Remove below shortens it.
                     STEXTCHUNK  .UpdateValue ( Functions.Left ( (string) ( STEXT ),  (int) ( ICOLUMNWIDTH ) )  ) ; 
                     __context__.SourceCodeLine = 4950;
                     // The break search only runs when the chunk holds at least one space.
@@ -356,6 +356,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                         STEXTCHUNK  .UpdateValue ( Functions.Remove (  (int) ( ICHARPOS ), STEXT )  ) ; 
                         }
                     }
+                    else 
+                        {
+                        __context__.SourceCodeLine = 4999;
+                        // With no space to break at, the chunk is the word cut at the column
+                        // width, and that part is taken out of STEXT too.
+                        Functions.Remove (  (int) ( ICOLUMNWIDTH ), STEXT ) ; 
+                        }
                     
                     }
                 }
