@@ -161,7 +161,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             CrestronString TIMEDIFF;
             // The result is rebuilt from empty on every call, with fields added in order: days
             // (format 1 only), then hours, then minutes.
-            TIMEDIFF  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 5, this );
+            TIMEDIFF  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 8, this );
             
             
             __context__.SourceCodeLine = 1082;

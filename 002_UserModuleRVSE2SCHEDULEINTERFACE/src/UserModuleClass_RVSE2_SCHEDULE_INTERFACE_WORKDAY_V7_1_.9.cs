@@ -222,7 +222,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     
                         // is this index still the same meeting ( instance id )
                     
-                    if ( Functions.TestForTrue  ( EVENTINDEX( __context__ , 0, 1, MEETINGEVENT[ G_ISTARTEDEVENTNUM ].MEETINGID )  ) ) 
+                    if ( Functions.TestForTrue  ( Functions.BoolToInt ( EVENTINDEX( __context__ , 0, 1, G_SSTARTEDEVENTID ) == G_ISTARTEDEVENTNUM )  ) ) 
                         { 
                         __context__.SourceCodeLine = 4364;
                         if ( Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
