@@ -45,9 +45,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             ushort iEndMin = 0;
             ushort iDaysInMonth = 0;
             CrestronString sShortStartTime;
-            sShortStartTime  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 5, this );
+            sShortStartTime  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 8, this );
             CrestronString sShortEndTime;
-            sShortEndTime  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 5, this );
+            sShortEndTime  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 8, this );
             RESERVENOWDATA ReserveNowData = new RESERVENOWDATA(this, true);
             ReserveNowData.PopulateCustomAttributeList( false );
             
@@ -186,10 +186,21 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 Trace( "  iEndTimeMinutes:{0:d}\r\n", (ushort)( iEndTime )) ; 
                 } 
             
+            __context__.SourceCodeLine = 5575;
+            // The booking starts now, today. The hour and minute are split out of the minute
+            // counts; for example, 690 gives 11 and 30.
+            iStartMonth = (ushort) ( iMonth ) ; 
+            __context__.SourceCodeLine = 5576;
+            iStartDay = (ushort) ( iDay ) ; 
+            __context__.SourceCodeLine = 5577;
+            iStartYear = (ushort) ( iYear ) ; 
+            __context__.SourceCodeLine = 5579;
+            iStartHour = (ushort) ( (iStartTimeMinutes / 60) ) ; 
+            __context__.SourceCodeLine = 5580;
+            iStartMin = (ushort) ( Mod( iStartTimeMinutes , 60) ) ; 
             __context__.SourceCodeLine = 5525;
             // An end hour of 24 or more means the booking would run past midnight. The branch
-            // below handles the date roll-over instead of filling in today's hour and minute
-            // fields.
+            // below moves the end to the next day.
             iEndHour = (ushort) ( (iEndTime / 60) ) ; 
             __context__.SourceCodeLine = 5528;
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( iEndHour >= 24 ))  ) ) 
@@ -200,11 +211,11 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( iDay < iDaysInMonth ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 5544;
-                    iStartMonth = (ushort) ( iMonth ) ; 
+                    iEndMonth = (ushort) ( iMonth ) ; 
                     __context__.SourceCodeLine = 5545;
-                    iStartDay = (ushort) ( (iDay + 1) ) ; 
+                    iEndDay = (ushort) ( (iDay + 1) ) ; 
                     __context__.SourceCodeLine = 5546;
-                    iStartYear = (ushort) ( iYear ) ; 
+                    iEndYear = (ushort) ( iYear ) ; 
                     } 
                 
                 else 
@@ -213,42 +224,34 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( iMonth < 12 ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 5557;
-                        iStartMonth = (ushort) ( (iStartMonth + 1) ) ; 
+                        iEndMonth = (ushort) ( (iMonth + 1) ) ; 
                         __context__.SourceCodeLine = 5558;
-                        iStartDay = (ushort) ( 1 ) ; 
+                        iEndDay = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 5559;
-                        iStartYear = (ushort) ( iYear ) ; 
+                        iEndYear = (ushort) ( iYear ) ; 
                         } 
                     
                     else 
                         { 
                         __context__.SourceCodeLine = 5565;
-                        iStartMonth = (ushort) ( 1 ) ; 
+                        iEndMonth = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 5566;
-                        iStartDay = (ushort) ( 1 ) ; 
+                        iEndDay = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 5567;
-                        iStartYear = (ushort) ( (iStartYear + 1) ) ; 
+                        iEndYear = (ushort) ( (iYear + 1) ) ; 
                         } 
                     
                     }
                 
+                __context__.SourceCodeLine = 5570;
+                iEndHour = (ushort) ( (iEndHour - 24) ) ; 
+                __context__.SourceCodeLine = 5571;
+                iEndMin = (ushort) ( Mod( iEndTime , 60) ) ; 
                 } 
             
             else 
                 { 
-                __context__.SourceCodeLine = 5575;
-                // The booking stays within today, so both the start and end dates are today's
-                // date. The hour and minute are split out of the minute counts; for example, 690
-                // gives 11 and 30.
-                iStartMonth = (ushort) ( iMonth ) ; 
-                __context__.SourceCodeLine = 5576;
-                iStartDay = (ushort) ( iDay ) ; 
-                __context__.SourceCodeLine = 5577;
-                iStartYear = (ushort) ( iYear ) ; 
-                __context__.SourceCodeLine = 5579;
-                iStartHour = (ushort) ( (iStartTimeMinutes / 60) ) ; 
-                __context__.SourceCodeLine = 5580;
-                iStartMin = (ushort) ( Mod( iStartTimeMinutes , 60) ) ; 
+                // The booking stays within today, so the end date is today's date too.
                 __context__.SourceCodeLine = 5582;
                 iEndMonth = (ushort) ( iMonth ) ; 
                 __context__.SourceCodeLine = 5583;
