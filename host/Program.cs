@@ -77,7 +77,7 @@ public class Host : IDisposable
         string[] parts = line.Split(new[] { ' ' }, 3);
         string verb = parts[0].ToLowerInvariant();
         object signal = null;
-        if (parts.Length > 1 && !_signals.TryGetValue(parts[1].Replace("__DOLLAR__", "$"), out signal))
+        if (verb != "wait" && parts.Length > 1 && !_signals.TryGetValue(parts[1].Replace("__DOLLAR__", "$"), out signal))
             throw new ArgumentException("no signal " + parts[1]);
         string arg = parts.Length > 2 ? parts[2] : "";
         switch (verb)

@@ -114,8 +114,10 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
         {
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
             __context__.SourceCodeLine = 9973;
-            // Clearing the pending request id means a late registration reply no longer matches
+            // Clearing the pending request ids means a late registration reply no longer matches
             // any outstanding request.
+            G_SACTIONPUSHREQUESTID  .UpdateValue ( ""  ) ; 
+            __context__.SourceCodeLine = 9974;
             G_SPUSHREQUESTID  .UpdateValue ( ""  ) ; 
             __context__.SourceCodeLine = 9975;
             G_BPUSHENABLED = (ushort) ( 0 ) ; 
