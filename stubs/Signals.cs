@@ -62,10 +62,10 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class DigitalOutput
+    /// <summary>A digital or analog output.</summary>
+    public abstract class NumericOutput
     {
         private ushort _value;
-        public DigitalOutput(uint index, SplusObject owner) { }
         public ushort Value
         {
             get { return _value; }
@@ -73,15 +73,14 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class AnalogOutput
+    public class DigitalOutput : NumericOutput
     {
-        private ushort _value;
+        public DigitalOutput(uint index, SplusObject owner) { }
+    }
+
+    public class AnalogOutput : NumericOutput
+    {
         public AnalogOutput(uint index, SplusObject owner) { }
-        public ushort Value
-        {
-            get { return _value; }
-            set { _value = value; Processor.Write(this, value.ToString()); }
-        }
     }
 
     public class StringOutput
