@@ -108,4 +108,19 @@ public class RoomStatusTests
         Assert.Equal("M0", h.Last["CURRENTTIME_MEETING_ID$"]);
         Assert.Equal("0", h.Last["MEETING_STARTED"]);
     }
+
+    [Fact]
+    public void AMissingRVMeetingIdIsAskedForOnceAndStored()
+    {
+        var h = Start("09:40:00");
+        string id = RequestId(h, "TO_RV_ACTIONQUERY$", Reply(RequestId(h, "TO_RV_SCHEDULEQUERY$", "pulse GET_SCHEDULE"),
+            Meeting("M1", "09:00", "10:00", "Budget review").Replace("<RVMeetingID>RM1</RVMeetingID>", "")));
+        Assert.StartsWith("ActionRVID", id);
+        Assert.Contains("<Parameter ID = \"MeetingID\" Value = \"M1\" />", h.Last["TO_RV_ACTIONQUERY$"]);
+        Assert.Empty(h.After("pulse CHECK_ROOM_STATUS").Values("TO_RV_ACTIONQUERY$"));
+        h.Do("send FROM_RV_ACTIONRESPONSE$ <ActionResponse><RequestID>" + id + "</RequestID><ActionID>RequestRVID</ActionID><Parameters>"
+            + "<Parameter ID=\"MeetingID\" Value=\"M1\" /><Parameter ID=\"RVMeetingID\" Value=\"4711\" /></Parameters></ActionResponse>");
+        h.Do("pulse CHECK_ROOM_STATUS");
+        Assert.Equal("4711", h.Last["CURRENT_MEETING_RVMEETING_ID$"]);
+    }
 }
