@@ -71,14 +71,14 @@ namespace Crestron.Logos.SplusLibrary
         }
 
         /// <summary>Cuts s up to and including the delimiter and returns that piece; with no
-        /// delimiter left, the rest of s is the last piece.</summary>
+        /// delimiter in s, it returns "" and leaves s as it is.</summary>
         public static CrestronString Remove(CrestronString delimiter, CrestronString s)
         {
             lock (Processor.Gate)
             {
                 string t = s.Value, d = Text(delimiter);
                 int i = d.Length == 0 ? -1 : t.IndexOf(d, StringComparison.Ordinal);
-                int cut = i < 0 ? t.Length : i + d.Length;
+                int cut = i < 0 ? 0 : i + d.Length;
                 s.Value = t.Substring(cut);
                 return t.Substring(0, cut);
             }

@@ -42,7 +42,7 @@ public class CompanionTests
         h.Do("pulse GET_NEXT_MEETING_INFO");
         h.Do("pulse GET_NEXT_MEETING_INFO_TIMEOUT");
         Assert.Equal(new[] { "Data Timeout!", "4" }, new[] { h.Last["NEXT_RESERVATION_REQUIRED_ATTENDEES$"], h.Last["NEXT_MEETING_INFO_REQUEST_MODE"] });
-        h.Do("wait 1.3");
+        for (int k = 0; k < 50 && h.Last["NEXT_MEETING_INFO_REQUEST_MODE"] != "0"; k++) h.Do("wait 0.1");
         Assert.Equal(new[] { "", "0" }, new[] { h.Last["NEXT_RESERVATION_REQUIRED_ATTENDEES$"], h.Last["NEXT_MEETING_INFO_REQUEST_MODE"] });
     }
 

@@ -499,7 +499,7 @@ namespace UserModule_RVSE2_HELP_INTERFACE_V1_1_
                     }
                 
                 }
-            while (!Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( SDATA ) == 0 ))  ) ) ; 
+            while (!Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Find( ">" , SDATA ) == 0 ))  ) ) ; 
             
             
             __context__.SourceCodeLine = 394;

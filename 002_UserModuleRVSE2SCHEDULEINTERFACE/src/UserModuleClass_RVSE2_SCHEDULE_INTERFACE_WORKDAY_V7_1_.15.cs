@@ -267,8 +267,8 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 __context__.SourceCodeLine = 6583;
                 // Tokenizer loop. Each pass cuts SDATA up to and including the next '>'. A token
                 // therefore holds any element text followed by exactly one tag, for example
-                // "abc</MeetingID>". The loop ends only when SDATA is empty. Any text after the
-                // last '>' is taken as one final token.
+                // "abc</MeetingID>". The loop ends when no '>' is left in SDATA. Any text after
+                // the last '>' is never a token.
                 do 
                     { 
                     __context__.SourceCodeLine = 6585;
@@ -2447,7 +2447,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                         } 
                     
                     } 
-                while (!( Functions.TestForTrue  ( Functions.BoolToInt (Functions.Length( SDATA ) == 0) )) );
+                while (!( Functions.TestForTrue  ( Functions.BoolToInt (Functions.Find( ">" , SDATA ) == 0) )) );
                 
                 __context__.SourceCodeLine = 8067;
                 INEEDTOUPDATECAL = (ushort) ( 0 ) ; 

@@ -56,9 +56,8 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             STEMP  .UpdateValue ( ""  ) ; 
             __context__.SourceCodeLine = 8309;
             // Splits the reply at each '>' and handles one chunk per pass. Chunks are removed from
-            // the front of SDATA, so the loop ends once SDATA is empty. If the text after the last
-            // '>' has no '>', Remove is assumed to yield nothing, and it is then judged only by
-            // the same tests.
+            // the front of SDATA, so the loop ends once no '>' is left in SDATA. Text after the
+            // last '>' is never a chunk.
             do 
                 { 
                 __context__.SourceCodeLine = 8311;
@@ -85,7 +84,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     } 
                 
                 } 
-            while (false == ( Functions.TestForTrue( Functions.BoolToInt( Functions.Length( SDATA ) == 0 ) ) )); 
+            while (false == ( Functions.TestForTrue( Functions.BoolToInt( Functions.Find( ">" , SDATA ) == 0 ) ) )); 
             __context__.SourceCodeLine = 8327;
             // If several MeetingID elements appear, STEMP keeps the last one. ICONFIRM stays 1
             // once any of them was non-empty.
@@ -723,7 +722,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     }
                 
                 } 
-            while (false == Functions.TestForTrue (Functions.BoolToInt( Functions.Length( SDATA ) == 0 ))); 
+            while (false == Functions.TestForTrue (Functions.BoolToInt( Functions.Find( ">" , SDATA ) == 0 ))); 
             
             }
             

@@ -173,8 +173,8 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 do 
                     { 
                     __context__.SourceCodeLine = 8836;
-                    // If no ">" is left, Remove finds nothing and SDATA is not shortened. The loop
-                    // can only end once the reply is used up through a final ">".
+                    // If no ">" is left, Remove finds nothing and SDATA is not shortened, so the
+                    // loop ends once no ">" is left.
                     STEMPSDATA  .UpdateValue ( Functions.Remove ( ">" , SDATA )  ) ; 
                     __context__.SourceCodeLine = 8838;
                     if ( Functions.TestForTrue  ( ( Functions.Find( "</WelcomeMessage>" , STEMPSDATA ))  ) ) 
@@ -197,7 +197,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     
                     __context__.SourceCodeLine = 8849;
                     } 
-                while ( !( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( SDATA ) == 0 ) )) ) )
+                while ( !( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Find( ">" , SDATA ) == 0 ) )) ) )
                     ; 
                 } 
             

@@ -88,7 +88,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     __context__.SourceCodeLine = 8912;
                     // Each pass consumes SDATA up to and including the next '>', so STEMP holds a
                     // text run plus the tag that ends it. For example, "Ann</Attendee>" arrives as
-                    // one piece, and the loop stops only once SDATA is empty.
+                    // one piece, and the loop stops once no '>' is left in SDATA.
                     STEMP  .UpdateValue ( Functions.Remove ( ">" ,  SDATA )  ) ; 
                     __context__.SourceCodeLine = 8915;
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IXMLSTATE == 1 ))  ) ) 
@@ -485,7 +485,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                         } 
                     
                     } 
-                while (!( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( SDATA ) == 0 ))  ) )); 
+                while (!( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Find( ">" , SDATA ) == 0 ))  ) )); 
                 __context__.SourceCodeLine = 9133;
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( ITYPE == 1 ) ) && Functions.TestForTrue ( Functions.BoolToInt( IREQUESTTYPE == 1 ) )))  ) ) 
                     {
