@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 using static ScheduleTests;
@@ -101,6 +102,21 @@ public class ServerLinkTests
         h.Do("pulse AUTO_UPDATE_PUSH_START");
         h.Do("pulse AUTO_UPDATE_GET_SCHEDULE");
         Assert.Equal(new[] { "4", "0" }, h.After("pulse AUTO_UPDATE_REQUEST_TIMEOUT").Values("AUTO_UPDATE_REQUEST_MODE"));
+    }
+
+    [Fact]
+    public void PushedMeetingJoinsTheAutoUpdateListInDateOrder()
+    {
+        var h = Start("23:50:00", "set SERIAL_PACING_TIME 1");
+        Schedule(h);
+        string[] ids = Register(h);
+        h.Do(Registered(ids[0], 1));
+        h.Do("pulse AUTO_UPDATE_PUSH_START");
+        string request = RequestId(h, "TO_RV_SCHEDULEQUERY$", "pulse AUTO_UPDATE_GET_SCHEDULE");
+        h.Do(Reply(request, Meeting("L1", "23:30", "01:00", "Late").Replace("2026-12-14T01:00", "2026-12-15T01:00")));
+        h.Do(Pushed(ids[1], "New", Meeting("T1", "08:00", "09:00", "Early").Replace("2026-12-14", "2026-12-15")));
+        var order = h.After("pulse DEBUG_PRINT_AUTOUPDATE_EVENTS").Where(l => l.Contains("MeetingID:")).Select(l => l.Trim());
+        Assert.Equal(new[] { "MeetingID:L1", "MeetingID:T1" }, order);
     }
 
     [Fact]

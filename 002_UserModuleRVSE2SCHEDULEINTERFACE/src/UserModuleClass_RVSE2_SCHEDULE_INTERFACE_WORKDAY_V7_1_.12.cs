@@ -416,11 +416,10 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                             for ( ITEMP  = __FN_FORSTART_VAL__2; (__FN_FORSTEP_VAL__2 > 0)  ? ( (ITEMP  >= __FN_FORSTART_VAL__2) && (ITEMP  <= __FN_FOREND_VAL__2) ) : ( (ITEMP  <= __FN_FORSTART_VAL__2) && (ITEMP  >= __FN_FOREND_VAL__2) ) ; ITEMP  += (ushort)__FN_FORSTEP_VAL__2) 
                                 { 
                                 __context__.SourceCodeLine = 6013;
-                                // For the auto-update list this loop orders by start time alone,
-                                // checked against every stored entry up to
-                                // G_IAUTOUPDATESTOREDEVENTCOUNT. The same strictly-less rule
-                                // applies, so equal times go after the existing entry.
-                                if ( Functions.TestForTrue  ( ( Functions.CompareStrings( SSTARTTIME , AUTOUPDATEMEETINGEVENT [ ITEMP ] . STARTTIME ) < 0 )  ) ) 
+                                // As for the workday list, start times are compared only between
+                                // entries of the same start date, with the same strictly-less
+                                // rule, so equal times go after the existing entry.
+                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (SSTARTDATE == AUTOUPDATEMEETINGEVENT [ ITEMP ] . STARTDATE) ) && Functions.TestForTrue ( Functions.BoolToInt (Functions.CompareStrings( SSTARTTIME , AUTOUPDATEMEETINGEVENT [ ITEMP ] . STARTTIME ) < 0) ) ) ) ) ) 
                                     { 
                                     __context__.SourceCodeLine = 6015;
                                     IINSERTINDEX = (ushort) ( ITEMP ) ; 
