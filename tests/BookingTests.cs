@@ -58,6 +58,14 @@ public class BookingTests
         late.Do("pulse RESERVE_NOW");
         Assert.Equal("12:15 AM", late.Last["RESERVE_NOW_END_TIME$"]);
         Assert.Contains("<dtStart>2026-12-14T23:45:00</dtStart><dtEnd>2026-12-15T00:15:00</dtEnd>", string.Concat(late.After("pulse RESERVE_NOW_YES").Values("TO_RV_CREATEMEETING$")));
+
+        foreach (var day in new[] { new[] { "2026-11-30", "2026-12-01" }, new[] { "2026-12-31", "2027-01-01" } })
+        {
+            var last = Start(day[0] + "T23:45:00", "set RESERVE_NOW_DURATION 30");
+            Schedule(last);
+            last.Do("pulse RESERVE_NOW");
+            Assert.Contains("<dtStart>" + day[0] + "T23:45:00</dtStart><dtEnd>" + day[1] + "T00:15:00</dtEnd>", string.Concat(last.After("pulse RESERVE_NOW_YES").Values("TO_RV_CREATEMEETING$")));
+        }
     }
 
     [Fact]

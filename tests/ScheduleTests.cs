@@ -39,10 +39,10 @@ public class ScheduleTests
     }
 
     /// <summary>The schedule module, started and initialized with the clock at the given time of
-    /// 2026-12-14.</summary>
+    /// 2026-12-14, or at the given date and time.</summary>
     internal static Host Start(string time = "09:40:00", params string[] setup)
     {
-        Environment.SetEnvironmentVariable("SPLUS_CLOCK", "2026-12-14T" + time);
+        Environment.SetEnvironmentVariable("SPLUS_CLOCK", time.Contains('T') ? time : "2026-12-14T" + time);
         var h = Drive.Start("SCHEDULE");
         h.After(setup);
         h.Do("pulse INITIALIZE_MODULE");
@@ -88,6 +88,15 @@ public class ScheduleTests
         Assert.Equal(new[] { "1", "0" }, lines.Values("SCHEDULE_UPDATED"));
         Assert.StartsWith("12/14/2026 08:10", h.Last["LAST_RECEIVED_SCHEDULE_TIME_DATE$"]);
         Assert.Equal("0", h.Last["WORKDAY_SCHED_REQUEST_MODE"]);
+    }
+
+    [Fact]
+    public void AMeetingIntoTheNewYearIsShownOnNewYearsEve()
+    {
+        var h = Start("2026-12-31T20:00:00", "set COLUMN_WIDTH 40");
+        Schedule(h, Meeting("Y1", "23:00", "00:30", "New Year").Replace("2026-12-14", "2026-12-31").Replace("2026-12-31T00:30", "2027-01-01T00:30"));
+        Assert.Equal(new[] { "2", "4" }, Blocks(h, "MODE", 47, 48));
+        Assert.Equal("[Alice Smith] New Year", h.Last["TIME_BLOCK_TEXT$[47]"]);
     }
 
     [Fact]

@@ -709,8 +709,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             
         /// <summary>
         /// Packs a date string laid out as four year digits, a separator, two month digits, a
-        /// separator and two day digits into one number by adding year, month times 100 and day.
-        /// For example "2024-03-15" gives 2024 + 300 + 15 = 2339.
+        /// separator and two day digits into one number that keeps date order within a century:
+        /// the year's last two digits times 512, month times 32 and day. For example "2024-03-15"
+        /// gives 12288 + 96 + 15 = 12399.
         /// </summary>
         private ushort DATETOINTEGER ( SPLUS.SplusExecutionContext __context__, CrestronString SDATA )
             {
@@ -737,13 +738,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             __context__.SourceCodeLine = 975;
             IYEAR = (ushort) ( Functions.Atoi( Functions.Left( SDATA , 4 ) ) ) ; 
             __context__.SourceCodeLine = 976;
-            IMONTH = (ushort) ( (Functions.Atoi( Functions.Mid( SDATA , 6 , 2 ) ) * 100) ) ; 
+            IMONTH = (ushort) ( (Functions.Atoi( Functions.Mid( SDATA , 6 , 2 ) ) * 32) ) ; 
             __context__.SourceCodeLine = 977;
             IDAY = (ushort) ( Functions.Atoi( Functions.Right( SDATA , 2 ) ) ) ; 
             __context__.SourceCodeLine = 979;
-            // The sum is cast to ushort, so the result must stay at or below 65535. Four-digit
-            // years plus at most 1200 and 31 do stay within that range.
-            IDATE = (ushort) ( (IYEAR + IMONTH + IDAY) ) ; 
+            // The sum is cast to ushort, so the result must stay at or below 65535. 99 times 512
+            // plus at most 384 and 31 does stay within that range.
+            IDATE = (ushort) ( (Mod( IYEAR , 100 ) * 512 + IMONTH + IDAY) ) ; 
             __context__.SourceCodeLine = 981;
             return (ushort)( IDATE ) ; 
             
