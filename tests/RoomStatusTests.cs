@@ -82,6 +82,10 @@ public class RoomStatusTests
         Assert.Equal("1", h.Last["ENABLE_RESERVE_NOW"]);
         Assert.Equal("65535", h.Last["CURRENT_TIME_BARGRAPH_VALUE"]);
         Assert.Equal("", h.Last["TIME_REMAINING_HRMIN$"]);
+
+        var night = Start("09:40:00", Config);
+        Schedule(night, Meeting("M1", "08:00", "08:30", "Early"), Meeting("M0", "23:00", "01:00", "Night").Replace("2026-12-14T23", "2026-12-13T23"));
+        Assert.Equal("0", night.Last["HAVE_NEXT_RESERVATION"]);
     }
 
     [Fact]

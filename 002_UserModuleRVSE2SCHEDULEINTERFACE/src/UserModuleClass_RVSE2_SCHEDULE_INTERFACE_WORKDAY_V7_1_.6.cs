@@ -280,6 +280,8 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     int __FN_FORSTEP_VAL__1 = (int)1; 
                     for ( I  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (I  >= __FN_FORSTART_VAL__1) && (I  <= __FN_FOREND_VAL__1) ) : ( (I  <= __FN_FORSTART_VAL__1) && (I  >= __FN_FOREND_VAL__1) ) ; I  += (ushort)__FN_FORSTEP_VAL__1) 
                         { 
+                        __context__.SourceCodeLine = 3027;
+                        IFOUNDA = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 3028;
                         // Dates are compared as strings, so G_SDATETODAY and the stored dates must
                         // share one exact format. Booking starts and ends today: a candidate.
