@@ -513,7 +513,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     { 
                     __context__.SourceCodeLine = 9144;
                     // On error, mode 4 is pulsed and then set straight back to 0 so that listeners
-                    // see a change. The next-meeting branch pulses 2 here, not 4.
+                    // see a change. The next-meeting branch does the same.
                     CURRENT_MEETING_INFO_REQUEST_MODE  .Value = (ushort) ( 4 ) ; 
                     __context__.SourceCodeLine = 9145;
                     CURRENT_MEETING_INFO_REQUEST_MODE  .Value = (ushort) ( 0 ) ; 
@@ -525,7 +525,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( ITYPE == 2 ) ) && Functions.TestForTrue ( Functions.BoolToInt( IREQUESTTYPE == 1 ) )))  ) ) 
                         { 
                         __context__.SourceCodeLine = 9149;
-                        NEXT_MEETING_INFO_REQUEST_MODE  .Value = (ushort) ( 2 ) ; 
+                        NEXT_MEETING_INFO_REQUEST_MODE  .Value = (ushort) ( 4 ) ; 
                         __context__.SourceCodeLine = 9150;
                         NEXT_MEETING_INFO_REQUEST_MODE  .Value = (ushort) ( 0 ) ; 
                         }
