@@ -90,7 +90,7 @@ namespace UserModule_RVSE2_HELP_INTERFACE_V1_1_
         private CrestronString UNIQUEKEY (  SplusExecutionContext __context__ ) 
             { 
             CrestronString SFORMATTED = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
-            CrestronString SKEYHMACVALUE = new CrestronString( CrestronStringEncoding.eEncodingASCII, 32, this );
+            CrestronString SKEYVALUE = new CrestronString( CrestronStringEncoding.eEncodingASCII, 32, this );
             
             uint ILTIMECOUNT = 0;
             
@@ -116,16 +116,16 @@ namespace UserModule_RVSE2_HELP_INTERFACE_V1_1_
             ILTIMECOUNT = (uint)( Functions.GetHSeconds( ) ) ; 
             
             __context__.SourceCodeLine = 141;
-            SKEYHMACVALUE  .UpdateValue ( SFORMATTED + Functions.LtoA( (int)( ILTIMECOUNT ) )  ) ; 
+            SKEYVALUE  .UpdateValue ( SFORMATTED + Functions.LtoA( (int)( ILTIMECOUNT ) )  ) ; 
             
             __context__.SourceCodeLine = 143;
             if (Functions.TestForTrue  ( ( DEBUG .Value)  ))  {
                 __context__.SourceCodeLine = 144;
-                Print( "  Key:{0}\r\n", SKEYHMACVALUE ) ; 
+                Print( "  Key:{0}\r\n", SKEYVALUE ) ; 
                 }
             
             __context__.SourceCodeLine = 146;
-            return SKEYHMACVALUE ; 
+            return SKEYVALUE ; 
             
             
             }

@@ -314,37 +314,36 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             {
             CrestronString SDATEOUTPUT;
             SDATEOUTPUT  = new CrestronString( SPLUS.CrestronStringEncoding.eEncodingANSI, 30, this );
-            ushort IINTDATE = 0;
+            ushort IMONTHNUMBER = 0;
             
             CrestronString SYEAR;
             SYEAR  = new CrestronString( SPLUS.CrestronStringEncoding.eEncodingANSI, 4, this );
             
-            CrestronString SDAY;
-            SDAY  = new CrestronString( SPLUS.CrestronStringEncoding.eEncodingANSI, 2, this );
+            CrestronString SMONTHDIGITS;
+            SMONTHDIGITS  = new CrestronString( SPLUS.CrestronStringEncoding.eEncodingANSI, 2, this );
             
             CrestronString SMONTH;
             SMONTH  = new CrestronString( SPLUS.CrestronStringEncoding.eEncodingANSI, 15, this );
             
-            CrestronString SDAYNAME;
-            SDAYNAME  = new CrestronString( SPLUS.CrestronStringEncoding.eEncodingANSI, 2, this );
+            CrestronString SDAYDIGITS;
+            SDAYDIGITS  = new CrestronString( SPLUS.CrestronStringEncoding.eEncodingANSI, 2, this );
             
             
             __context__.SourceCodeLine = 710;
             // The two month digits index G_SMONTH directly, so this table must cover the month
             // numbers 1 to 12. A month field that is non-numeric or has no digits becomes 0 and
             // reads that element.
-            IINTDATE = (ushort) ( Functions.Atoi( Functions.Mid( SDATA , (int)( 6 ) , (int)( 2 ) ) ) ) ; 
+            IMONTHNUMBER = (ushort) ( Functions.Atoi( Functions.Mid( SDATA , (int)( 6 ) , (int)( 2 ) ) ) ) ; 
             __context__.SourceCodeLine = 712;
             SYEAR  .UpdateValue ( Functions.Left ( SDATA ,  (int) ( 4 ) )  ) ; 
             __context__.SourceCodeLine = 713;
-            // SDAY holds the same two month digits as the G_SMONTH index, and SDAYNAME holds the
-            // last two characters of the input. The numeric formats below use these names as they
-            // are.
-            SDAY  .UpdateValue ( Functions.Mid ( SDATA ,  (int) ( 6 ) ,  (int) ( 2 ) )  ) ; 
+            // SMONTHDIGITS holds the two month digits of the input and SDAYDIGITS its last two
+            // characters, the day.
+            SMONTHDIGITS  .UpdateValue ( Functions.Mid ( SDATA ,  (int) ( 6 ) ,  (int) ( 2 ) )  ) ; 
             __context__.SourceCodeLine = 714;
-            SMONTH  .UpdateValue ( G_SMONTH [ IINTDATE ]  ) ; 
+            SMONTH  .UpdateValue ( G_SMONTH [ IMONTHNUMBER ]  ) ; 
             __context__.SourceCodeLine = 715;
-            SDAYNAME  .UpdateValue ( Functions.Right ( SDATA ,  (int) ( 2 ) )  ) ; 
+            SDAYDIGITS  .UpdateValue ( Functions.Right ( SDATA ,  (int) ( 2 ) )  ) ; 
             __context__.SourceCodeLine = 717;
             // Each DATE_FORMAT step moves the selection by two. For example, IFORMAT 1 with
             // DATE_FORMAT 2 selects branch 5. Only results 1 to 6 produce text, and any other
@@ -365,7 +364,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             if ( SPLUSFUNC.TestForTrue  ( ( SPLUSFUNC.BoolToInt (IFORMAT == 1))) ) 
                 { 
                 __context__.SourceCodeLine = 729;
-                SDATEOUTPUT  .UpdateValue ( SMONTH + " " + SDAYNAME + ", " + SYEAR  ) ; 
+                SDATEOUTPUT  .UpdateValue ( SMONTH + " " + SDAYDIGITS + ", " + SYEAR  ) ; 
                 } 
             
             else 
@@ -374,7 +373,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 if ( SPLUSFUNC.TestForTrue  ( ( SPLUSFUNC.BoolToInt (IFORMAT == 2))) ) 
                     { 
                     __context__.SourceCodeLine = 733;
-                    SDATEOUTPUT  .UpdateValue ( SDAY + "/" + SDAYNAME + "/" + SYEAR  ) ; 
+                    SDATEOUTPUT  .UpdateValue ( SMONTHDIGITS + "/" + SDAYDIGITS + "/" + SYEAR  ) ; 
                     } 
                 
                 else 
@@ -383,7 +382,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     if ( SPLUSFUNC.TestForTrue  ( ( SPLUSFUNC.BoolToInt (IFORMAT == 3))) ) 
                         { 
                         __context__.SourceCodeLine = 738;
-                        SDATEOUTPUT  .UpdateValue ( SDAYNAME + " " + SMONTH + " " + SYEAR  ) ; 
+                        SDATEOUTPUT  .UpdateValue ( SDAYDIGITS + " " + SMONTH + " " + SYEAR  ) ; 
                         } 
                     
                     else 
@@ -392,7 +391,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                         if ( SPLUSFUNC.TestForTrue  ( ( SPLUSFUNC.BoolToInt (IFORMAT == 4))) ) 
                             { 
                             __context__.SourceCodeLine = 742;
-                            SDATEOUTPUT  .UpdateValue ( SDAYNAME + "/" + SDAY + "/" + SYEAR  ) ; 
+                            SDATEOUTPUT  .UpdateValue ( SDAYDIGITS + "/" + SMONTHDIGITS + "/" + SYEAR  ) ; 
                             } 
                         
                         else 
@@ -401,7 +400,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                             if ( SPLUSFUNC.TestForTrue  ( ( SPLUSFUNC.BoolToInt (IFORMAT == 5))) ) 
                                 { 
                                 __context__.SourceCodeLine = 747;
-                                SDATEOUTPUT  .UpdateValue ( SYEAR + ", " + SMONTH + " " + SDAYNAME  ) ; 
+                                SDATEOUTPUT  .UpdateValue ( SYEAR + ", " + SMONTH + " " + SDAYDIGITS  ) ; 
                                 } 
                             
                             else 
@@ -410,7 +409,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                 if ( SPLUSFUNC.TestForTrue  ( ( SPLUSFUNC.BoolToInt (IFORMAT == 6))) ) 
                                     { 
                                     __context__.SourceCodeLine = 751;
-                                    SDATEOUTPUT  .UpdateValue ( SYEAR + "/" + SDAY + "/" + SDAYNAME  ) ; 
+                                    SDATEOUTPUT  .UpdateValue ( SYEAR + "/" + SMONTHDIGITS + "/" + SDAYDIGITS  ) ; 
                                     } 
                                 
                                 }
@@ -583,7 +582,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             
             ushort IMINUTE = 0;
             
-            ushort ILEN = 0;
+            ushort ICOLONPOS = 0;
             
             CrestronString STIME;
             STIME  = new CrestronString( SPLUS.CrestronStringEncoding.eEncodingANSI, 8, this );
@@ -601,17 +600,14 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 Trace("  Data:{0}\r\n", SDATA ) ; 
                 } 
             
-            __context__.SourceCodeLine = 894;
-            ILEN = (ushort) ( Functions.Length( SDATA ) ) ; 
             __context__.SourceCodeLine = 895;
-            // ILEN is overwritten with the 1-based colon position, so the length read above is not
-            // used afterward. The hour is everything left of the colon, and the minutes are the
-            // two characters after it.
-            ILEN = (ushort) ( Functions.Find( ":", SDATA ) ) ; 
+            // ICOLONPOS is the 1-based colon position. The hour is everything left of the colon,
+            // and the minutes are the two characters after it.
+            ICOLONPOS = (ushort) ( Functions.Find( ":", SDATA ) ) ; 
             __context__.SourceCodeLine = 897;
-            IHOUR = (ushort) ( Functions.Atoi( Functions.Left( SDATA , ILEN - 1 ) ) ) ; 
+            IHOUR = (ushort) ( Functions.Atoi( Functions.Left( SDATA , ICOLONPOS - 1 ) ) ) ; 
             __context__.SourceCodeLine = 898;
-            IMINUTE = (ushort) ( Functions.Atoi( Functions.Mid( SDATA , ILEN + 1 , 2 ) ) ) ; 
+            IMINUTE = (ushort) ( Functions.Atoi( Functions.Mid( SDATA , ICOLONPOS + 1 , 2 ) ) ) ; 
             
             __context__.SourceCodeLine = 900;
             // Midnight is shown as "12 AM", for example "0:15" becomes "12:15 AM". Hours 1 to 9

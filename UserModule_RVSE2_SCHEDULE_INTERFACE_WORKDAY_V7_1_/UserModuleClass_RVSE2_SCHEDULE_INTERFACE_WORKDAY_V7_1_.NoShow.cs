@@ -14,16 +14,14 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
         /// </summary>
         private void SENDNOSHOWDATA (  SplusExecutionContext __context__, ushort TYPE , ushort INDEX ) 
             { 
-            ushort ITRUEVAR = 0;
+            ushort ISENDNOTICE = 0;
             
-            CrestronString STEMPSTR500;
-            CrestronString STEMPSTR5;
+            CrestronString SNOSHOWXML;
             CrestronString STYPESTR;
             CrestronString SNOSHOWTODAY;
             // The buffer holds up to 500 characters. The XML is sent in pieces of at most 240
             // characters further down.
-            STEMPSTR500  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 500, this );
-            STEMPSTR5  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 5, this );
+            SNOSHOWXML  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 500, this );
             // Eight characters fits the longest status word, "NoShow".
             STYPESTR  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 8, this );
             SNOSHOWTODAY  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
@@ -60,9 +58,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             else 
                 { 
                 __context__.SourceCodeLine = 3292;
-                // ITRUEVAR decides whether to send. It starts at 0, so if a meeting was already
+                // ISENDNOTICE decides whether to send. It starts at 0, so if a meeting was already
                 // reported today, nothing is sent.
-                ITRUEVAR = (ushort) ( 0 ) ; 
+                ISENDNOTICE = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 3293;
                 // This uses the same Date format (1) as the stored last-sent date, so the two
                 // strings can be compared directly.
@@ -101,7 +99,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                         } 
                     
                     __context__.SourceCodeLine = 3318;
-                    ITRUEVAR = (ushort) ( 1 ) ; 
+                    ISENDNOTICE = (ushort) ( 1 ) ; 
                     } 
                 
                 else 
@@ -119,7 +117,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                             } 
                         
                         __context__.SourceCodeLine = 3332;
-                        ITRUEVAR = (ushort) ( 1 ) ; 
+                        ISENDNOTICE = (ushort) ( 1 ) ; 
                         } 
                     
                     else 
@@ -136,7 +134,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     } 
                 
                 __context__.SourceCodeLine = 3343;
-                if ( Functions.TestForTrue  ( ( ITRUEVAR)  ) ) 
+                if ( Functions.TestForTrue  ( ( ISENDNOTICE)  ) ) 
                     { 
                     __context__.SourceCodeLine = 3345;
                     if ( Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
@@ -164,7 +162,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                             } 
                         
                         __context__.SourceCodeLine = 3359;
-                        STEMPSTR500  .UpdateValue ( "<NoShowData><Status>" + STYPESTR + "</Status>" + "<Subject>" + MEETINGEVENT[ INDEX ] . SUBJECT + "</Subject>" + "<MeetingID>" + MEETINGEVENT[ INDEX ] . MEETINGID + "</MeetingID>" + "<RVMeetingID>" + MEETINGEVENT[ INDEX ] . RVMEETINGID + "</RVMeetingID>" + "<Recurring>True</Recurring>" + "</NoShowData>"  ) ; 
+                        SNOSHOWXML  .UpdateValue ( "<NoShowData><Status>" + STYPESTR + "</Status>" + "<Subject>" + MEETINGEVENT[ INDEX ] . SUBJECT + "</Subject>" + "<MeetingID>" + MEETINGEVENT[ INDEX ] . MEETINGID + "</MeetingID>" + "<RVMeetingID>" + MEETINGEVENT[ INDEX ] . RVMEETINGID + "</RVMeetingID>" + "<Recurring>True</Recurring>" + "</NoShowData>"  ) ; 
                         } 
                     
                     else 
@@ -177,30 +175,30 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                             } 
                         
                         __context__.SourceCodeLine = 3374;
-                        STEMPSTR500  .UpdateValue ( "<NoShowData><Status>" + STYPESTR + "</Status>" + "<Subject>" + MEETINGEVENT[ INDEX ] . SUBJECT + "</Subject>" + "<MeetingID>" + MEETINGEVENT[ INDEX ] . MEETINGID + "</MeetingID>" + "<RVMeetingID>" + MEETINGEVENT[ INDEX ] . RVMEETINGID + "</RVMeetingID>" + "<Recurring>False</Recurring>" + "</NoShowData>"  ) ; 
+                        SNOSHOWXML  .UpdateValue ( "<NoShowData><Status>" + STYPESTR + "</Status>" + "<Subject>" + MEETINGEVENT[ INDEX ] . SUBJECT + "</Subject>" + "<MeetingID>" + MEETINGEVENT[ INDEX ] . MEETINGID + "</MeetingID>" + "<RVMeetingID>" + MEETINGEVENT[ INDEX ] . RVMEETINGID + "</RVMeetingID>" + "<Recurring>False</Recurring>" + "</NoShowData>"  ) ; 
                         } 
                     
                     __context__.SourceCodeLine = 3383;
                     // The output is updated in pieces of at most 240 characters. A 300-character
                     // message goes out as 240 characters and then the remaining 60. The receiver
                     // has to join consecutive updates to rebuild the element.
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( STEMPSTR500 ) > 0))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( SNOSHOWXML ) > 0))  ) ) 
                         { 
                         __context__.SourceCodeLine = 3385;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( STEMPSTR500 ) > 240))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( SNOSHOWXML ) > 240))  ) ) 
                             { 
                             __context__.SourceCodeLine = 3387;
                             // Left then Right cover the whole string with no overlap, because the
                             // Right length is the total length minus 240.
-                            TO_NOSHOW_MOD_DATAIN__DOLLAR__  .UpdateValue ( Functions.Left( STEMPSTR500, (int)( 240 ) )  ) ; 
+                            TO_NOSHOW_MOD_DATAIN__DOLLAR__  .UpdateValue ( Functions.Left( SNOSHOWXML, (int)( 240 ) )  ) ; 
                             __context__.SourceCodeLine = 3388;
-                            TO_NOSHOW_MOD_DATAIN__DOLLAR__  .UpdateValue ( Functions.Right( STEMPSTR500, (int)( (Functions.Length( STEMPSTR500 ) - 240) ) )  ) ; 
+                            TO_NOSHOW_MOD_DATAIN__DOLLAR__  .UpdateValue ( Functions.Right( SNOSHOWXML, (int)( (Functions.Length( SNOSHOWXML ) - 240) ) )  ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 3391;
-                            TO_NOSHOW_MOD_DATAIN__DOLLAR__  .UpdateValue ( STEMPSTR500  ) ; 
+                            TO_NOSHOW_MOD_DATAIN__DOLLAR__  .UpdateValue ( SNOSHOWXML  ) ; 
                             } 
                         
                         } 
@@ -233,9 +231,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             
             ushort ISTOPTIME = 0;
             
-            ushort DURMIN_1 = 0;
+            ushort DURMIN = 0;
             
-            ushort ELAPSEDTIME_1 = 0;
+            ushort ELAPSEDTIME = 0;
             
             ushort ELAPSEDPERCENT = 0;
             
@@ -264,17 +262,17 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 __context__.SourceCodeLine = 3431;
                 // Both figures are in minutes. The percent is an integer and truncates. For
                 // example, 15 of 60 minutes gives 25, and 59 of 60 gives 98, not 99.
-                DURMIN_1 = (ushort) ( DURATIONMIN( __context__ ) ) ; 
+                DURMIN = (ushort) ( DURATIONMIN( __context__ ) ) ; 
                 __context__.SourceCodeLine = 3432;
-                ELAPSEDTIME_1 = (ushort) ( ELAPSEDTIMEMIN( __context__ ) ) ; 
+                ELAPSEDTIME = (ushort) ( ELAPSEDTIMEMIN( __context__ ) ) ; 
                 __context__.SourceCodeLine = 3433;
-                ELAPSEDPERCENT = (ushort) ( (ELAPSEDTIME_1 * 100) / DURMIN_1 ) ; 
+                ELAPSEDPERCENT = (ushort) ( (ELAPSEDTIME * 100) / DURMIN ) ; 
                 __context__.SourceCodeLine = 3436;
                 // These outputs are refreshed whenever a current meeting exists, even when
                 // decline-for-no-show is disabled.
-                CURRENT_MEETING_DURATION_MIN . Value = (ushort) ( DURMIN_1 ) ; 
+                CURRENT_MEETING_DURATION_MIN . Value = (ushort) ( DURMIN ) ; 
                 __context__.SourceCodeLine = 3437;
-                CURRENT_MEETING_ELAPSED_TIME . Value = (ushort) ( ELAPSEDTIME_1 ) ; 
+                CURRENT_MEETING_ELAPSED_TIME . Value = (ushort) ( ELAPSEDTIME ) ; 
                 __context__.SourceCodeLine = 3438;
                 CURRENT_MEETING_ELAPSED_PERCENT . Value = (ushort) ( ELAPSEDPERCENT ) ; 
                 __context__.SourceCodeLine = 3441;
@@ -290,7 +288,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     __context__.SourceCodeLine = 3448;
                     // Only meetings at most DECLINE_APPLIES_DURATION minutes long are considered.
                     // Longer meetings are never declined here.
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DURMIN_1 <= DECLINE_APPLIES_DURATION  .UshortValue))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DURMIN <= DECLINE_APPLIES_DURATION  .UshortValue))  ) ) 
                         { 
                         __context__.SourceCodeLine = 3452;
                         if ( Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
@@ -369,7 +367,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                         else 
                                             {
                                             __context__.SourceCodeLine = 3501;
-                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ELAPSEDTIME_1 == DECLINE_MEETING_MIN  .UshortValue))  ) ) 
+                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ELAPSEDTIME == DECLINE_MEETING_MIN  .UshortValue))  ) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 3504;
                                                 SENDNOSHOWDATA (  __context__ , (ushort)( 2 ), (ushort)( INOSHOWEVENT )) ; 
@@ -405,11 +403,11 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                             if ( Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 3526;
-                                                Trace( "    Using minutes. Current:{0:d}\r\n", (ushort)ELAPSEDTIME_1) ; 
+                                                Trace( "    Using minutes. Current:{0:d}\r\n", (ushort)ELAPSEDTIME) ; 
                                                 } 
                                             
                                             __context__.SourceCodeLine = 3530;
-                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ELAPSEDTIME_1 >= DECLINE_MEETING_MIN  .UshortValue))  ) ) 
+                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ELAPSEDTIME >= DECLINE_MEETING_MIN  .UshortValue))  ) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 3534;
                                                 if ( Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 

@@ -22,9 +22,6 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             CrestronString STEMPSTRING;
             STEMPSTRING  = new CrestronString( 2000, this );
             
-            CrestronString SDECRYPTEDSTRING;
-            SDECRYPTEDSTRING  = new CrestronString( 1000, this );
-            
             ushort ICOUNT = 0;
             
             ushort IAUTOUPDATECOUNT = 0;

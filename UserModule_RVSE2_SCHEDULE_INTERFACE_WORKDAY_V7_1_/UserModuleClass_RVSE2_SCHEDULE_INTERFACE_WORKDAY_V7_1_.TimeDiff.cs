@@ -81,8 +81,8 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
         /// </summary>
         private CrestronString RESERVENOWTOINTDATEFORMAT( Crestron.Logos.SplusObjects.SplusExecutionContext __context__, RESERVENOWDATA ODATA , Crestron.Logos.SplusObjects.CrestronString STARTEND ) 
             { 
-            CrestronString STRIPDATE;
-            STRIPDATE  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 19, this );
+            CrestronString STIMESTAMP;
+            STIMESTAMP  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 19, this );
             
             
             __context__.SourceCodeLine = 1040;
@@ -90,7 +90,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (STARTEND == "Start"))  ) ) 
                 { 
                 __context__.SourceCodeLine = 1042;
-                STRIPDATE  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( ODATA.ISTARTYEAR ) ) + "-" + ITOLA( __context__ , ODATA.ISTARTMONTH ) + "-" + ITOLA( __context__ , ODATA.ISTARTDAY ) + "T" + ITOLA( __context__ , ODATA.ISTARTHOUR ) + ":" + ITOLA( __context__ , ODATA.ISTARTMIN ) + ":" + ITOLA( __context__ , ODATA.ISTARTSEC )  ) ; 
+                STIMESTAMP  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( ODATA.ISTARTYEAR ) ) + "-" + ITOLA( __context__ , ODATA.ISTARTMONTH ) + "-" + ITOLA( __context__ , ODATA.ISTARTDAY ) + "T" + ITOLA( __context__ , ODATA.ISTARTHOUR ) + ":" + ITOLA( __context__ , ODATA.ISTARTMIN ) + ":" + ITOLA( __context__ , ODATA.ISTARTSEC )  ) ; 
                 } 
             
             else 
@@ -99,13 +99,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (STARTEND == "End"))  ) ) 
                     { 
                     __context__.SourceCodeLine = 1047;
-                    STRIPDATE  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( ODATA.IENDYEAR ) ) + "-" + ITOLA( __context__ , ODATA.IENDMONTH ) + "-" + ITOLA( __context__ , ODATA.IENDDAY ) + "T" + ITOLA( __context__ , ODATA.IENDHOUR ) + ":" + ITOLA( __context__ , ODATA.IENDMIN ) + ":" + ITOLA( __context__ , ODATA.IENDSEC )  ) ; 
+                    STIMESTAMP  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( ODATA.IENDYEAR ) ) + "-" + ITOLA( __context__ , ODATA.IENDMONTH ) + "-" + ITOLA( __context__ , ODATA.IENDDAY ) + "T" + ITOLA( __context__ , ODATA.IENDHOUR ) + ":" + ITOLA( __context__ , ODATA.IENDMIN ) + ":" + ITOLA( __context__ , ODATA.IENDSEC )  ) ; 
                     }
                 
                 }
             
             __context__.SourceCodeLine = 1050;
-            return ( STRIPDATE ) ; 
+            return ( STIMESTAMP ) ; 
             
             }
             
@@ -122,9 +122,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             
             ushort I = 0;
             
-            ushort TEMPDIFFMINS = 0;
+            ushort TEMPSTARTMINS = 0;
             
-            ushort TEMPDIFFHOURS = 0;
+            ushort TEMPSTARTHOURS = 0;
             
             ushort TEMPENDMINS = 0;
             
@@ -187,13 +187,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             // Times are read in format 1 (hours times 100 plus minutes), then split back into
             // hours and minutes. For "14:05" that is 1405, giving 14 hours and 5 minutes, which is
             // 845 minutes since midnight.
-            TEMPDIFFMINS = (ushort) ( TIMETOINTEGER( __context__ , SSTARTTIME , (ushort)( 1 ) ) ) ; 
+            TEMPSTARTMINS = (ushort) ( TIMETOINTEGER( __context__ , SSTARTTIME , (ushort)( 1 ) ) ) ; 
             __context__.SourceCodeLine = 1096;
-            TEMPDIFFHOURS = (ushort) ( (TEMPDIFFMINS / 100) ) ; 
+            TEMPSTARTHOURS = (ushort) ( (TEMPSTARTMINS / 100) ) ; 
             __context__.SourceCodeLine = 1097;
-            TEMPDIFFMINS = (ushort) ( Mod( TEMPDIFFMINS, 100 ) ) ; 
+            TEMPSTARTMINS = (ushort) ( Mod( TEMPSTARTMINS, 100 ) ) ; 
             __context__.SourceCodeLine = 1098;
-            STARTTIMEINT = (ushort) ( ((TEMPDIFFHOURS * 60) + TEMPDIFFMINS) ) ; 
+            STARTTIMEINT = (ushort) ( ((TEMPSTARTHOURS * 60) + TEMPSTARTMINS) ) ; 
             __context__.SourceCodeLine = 1100;
             TEMPENDMINS = (ushort) ( TIMETOINTEGER( __context__ , SENDTIME , (ushort)( 1 ) ) ) ; 
             __context__.SourceCodeLine = 1101;
@@ -433,7 +433,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 __context__.SourceCodeLine = 1227;
                 // These are the minutes left in the start day, built from the start's hours and
                 // minutes taken apart above. For 22:00 that is 1440 - 1320 = 120.
-                STARTMINTOMIDNIGHT = (ushort) ( (1440 - ((TEMPDIFFHOURS * 60) + TEMPDIFFMINS)) ) ; 
+                STARTMINTOMIDNIGHT = (ushort) ( (1440 - ((TEMPSTARTHOURS * 60) + TEMPSTARTMINS)) ) ; 
                 __context__.SourceCodeLine = 1229;
                 if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
                     {
@@ -599,13 +599,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             
             ushort STRINGLEN = 0;
             
-            ushort CHARCNT = 0;
+            ushort COLONCOUNT = 0;
             
-            ushort FIRSTVAL = 0;
+            ushort DAYS = 0;
             
-            ushort SECONDVAL = 0;
+            ushort HOURS = 0;
             
-            ushort THIRDVAL = 0;
+            ushort MINUTES = 0;
             
             
             __context__.SourceCodeLine = 1340;
@@ -622,7 +622,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             __context__.SourceCodeLine = 1349;
             STRINGLEN = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Length( SDATA ) ) ; 
             __context__.SourceCodeLine = 1350;
-            CHARCNT = (ushort) ( 0 ) ; 
+            COLONCOUNT = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 1352;
             ushort __FN_FORSTART_VAL__1 = (ushort) ( 1 ) ;
             ushort __FN_FOREND_VAL__1 = (ushort) ( STRINGLEN ) ;
@@ -635,34 +635,34 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (Crestron.Logos.SplusLibrary.Functions.Mid( SDATA, (int)( I ), (int)( 1 ) ) == ":"))  ) ) 
                     {
                     __context__.SourceCodeLine = 1356;
-                    CHARCNT = (ushort) ( (CHARCNT + 1) ) ; 
+                    COLONCOUNT = (ushort) ( (COLONCOUNT + 1) ) ; 
                     }
                 
                 __context__.SourceCodeLine = 1352;
                 } 
             
             __context__.SourceCodeLine = 1360;
-            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (CHARCNT == 1))  ) ) 
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (COLONCOUNT == 1))  ) ) 
                 { 
                 __context__.SourceCodeLine = 1364;
                 // With one colon the text is HH:MM. Hours come from the first two characters and
                 // minutes from the last two.
-                SECONDVAL = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Left( SDATA, (int)( 2 ) ) ) ) ; 
+                HOURS = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Left( SDATA, (int)( 2 ) ) ) ) ; 
                 __context__.SourceCodeLine = 1365;
-                THIRDVAL = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Right( SDATA, (int)( 2 ) ) ) ) ; 
+                MINUTES = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Right( SDATA, (int)( 2 ) ) ) ) ; 
                 __context__.SourceCodeLine = 1367;
                 // Minutes are always shown, even when zero. Hours are left out only when they are
                 // zero.
-                if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (SECONDVAL > 0))  ) ) 
+                if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (HOURS > 0))  ) ) 
                     { 
                     __context__.SourceCodeLine = 1369;
-                    FMTSTRING  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( SECONDVAL ) ) + " Hr " + Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( THIRDVAL ) ) + " Min"  ) ; 
+                    FMTSTRING  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( HOURS ) ) + " Hr " + Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( MINUTES ) ) + " Min"  ) ; 
                     } 
                 
                 else 
                     { 
                     __context__.SourceCodeLine = 1373;
-                    FMTSTRING  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( THIRDVAL ) ) + " Min"  ) ; 
+                    FMTSTRING  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( MINUTES ) ) + " Min"  ) ; 
                     }
                 
                 } 
@@ -670,38 +670,38 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             else 
                 {
                 __context__.SourceCodeLine = 1376;
-                if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (CHARCNT == 2))  ) ) 
+                if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (COLONCOUNT == 2))  ) ) 
                     { 
                     __context__.SourceCodeLine = 1380;
                     // With two colons the text is DD:HH:MM. Each field is read by its fixed place,
                     // so every field must be exactly two digits.
-                    FIRSTVAL = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Left( SDATA, (int)( 2 ) ) ) ) ; 
+                    DAYS = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Left( SDATA, (int)( 2 ) ) ) ) ; 
                     __context__.SourceCodeLine = 1381;
-                    SECONDVAL = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Mid( SDATA, (int)( 4 ), (int)( 2 ) ) ) ) ; 
+                    HOURS = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Mid( SDATA, (int)( 4 ), (int)( 2 ) ) ) ) ; 
                     __context__.SourceCodeLine = 1382;
-                    THIRDVAL = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Right( SDATA, (int)( 2 ) ) ) ) ; 
+                    MINUTES = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Right( SDATA, (int)( 2 ) ) ) ) ; 
                     __context__.SourceCodeLine = 1384;
                     // Once days are shown, hours are shown too, even at zero, so "1 Day 0 Hr 5
                     // Min" keeps its middle unit.
-                    if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (FIRSTVAL > 0))  ) ) 
+                    if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (DAYS > 0))  ) ) 
                         { 
                         __context__.SourceCodeLine = 1386;
-                        FMTSTRING  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( FIRSTVAL ) ) + " Day " + Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( SECONDVAL ) ) + " Hr " + Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( THIRDVAL ) ) + " Min"  ) ; 
+                        FMTSTRING  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( DAYS ) ) + " Day " + Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( HOURS ) ) + " Hr " + Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( MINUTES ) ) + " Min"  ) ; 
                         } 
                     
                     else 
                         {
                         __context__.SourceCodeLine = 1390;
-                        if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (SECONDVAL > 0))  ) ) 
+                        if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt (HOURS > 0))  ) ) 
                             { 
                             __context__.SourceCodeLine = 1392;
-                            FMTSTRING  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( SECONDVAL ) ) + " Hr " + Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( THIRDVAL ) ) + " Min"  ) ; 
+                            FMTSTRING  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( HOURS ) ) + " Hr " + Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( MINUTES ) ) + " Min"  ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 1396;
-                            FMTSTRING  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( THIRDVAL ) ) + " Min"  ) ; 
+                            FMTSTRING  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA( (int)( MINUTES ) ) + " Min"  ) ; 
                             }
                         
                         }

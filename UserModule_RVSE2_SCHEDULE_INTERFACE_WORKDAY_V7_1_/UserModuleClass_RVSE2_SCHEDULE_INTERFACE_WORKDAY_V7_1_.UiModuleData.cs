@@ -289,7 +289,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     {
                     __context__.SourceCodeLine = 4947;
                     // Left leaves STEXT unchanged. Only a Remove below shortens it.
-                    STEXTCHUNK  .UpdateValue ( Functions.Left ( (string) ( STEXT ),  (int) ( ICOLUMNWIDTH ) )  ) ; 
+                    STEXTCHUNK  .UpdateValue ( Functions.Left ( STEXT,  (int) ( ICOLUMNWIDTH ) )  ) ; 
                     __context__.SourceCodeLine = 4950;
                     // The break search only runs when the chunk holds at least one space.
                     // Otherwise there is nowhere to break between words.
@@ -395,7 +395,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     __context__.SourceCodeLine = 5015;
                     Trace( "  Block:{0:d}\r\n" , (ushort)( IILOOP )) ; 
                     __context__.SourceCodeLine = 5016;
-                    Trace( "  TextChunk:{0}\r\n" , (string)STEXTCHUNK ) ; 
+                    Trace( "  TextChunk:{0}\r\n" , STEXTCHUNK ) ; 
                     }
                 }
                 
