@@ -421,9 +421,6 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
         private void CLEARPRESETINFO (SplusExecutionContext __context__) 
             { 
             
-            CrestronString SCOMMAND;
-            SCOMMAND  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 500, this );
-            
             
             __context__.SourceCodeLine = 4048;
             if ( Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
@@ -474,9 +471,6 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
         /// </summary>
         private void GETPRESETINFO (SplusExecutionContext __context__, ushort IEVENTINDEX ) 
             { 
-            
-            CrestronString SCOMMAND;
-            SCOMMAND  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 500, this );
             
             
             __context__.SourceCodeLine = 4100;
@@ -577,10 +571,6 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 // reply can be matched to the latest request. Two requests in the same hundredth
                 // would get the same ID.
                 G_SACTIONRVIDREQUESTID  .UpdateValue ( "ActionRVID" + Functions.ItoA (  (int) ( Functions.GetHSeconds( ) ) )  ) ; 
-                __context__.SourceCodeLine = 4173;
-                // COMMANDSTRING is set to empty and then overwritten by the full command on the
-                // next line.
-                COMMANDSTRING  .UpdateValue ( ""  ) ; 
                 __context__.SourceCodeLine = 4175;
                 COMMANDSTRING  .UpdateValue ( "<RequestAction>"  
                     + "<RequestID>" + G_SACTIONRVIDREQUESTID + "</RequestID>"  

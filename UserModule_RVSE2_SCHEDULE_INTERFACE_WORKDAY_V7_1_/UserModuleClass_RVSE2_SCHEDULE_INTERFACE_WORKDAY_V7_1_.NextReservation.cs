@@ -16,7 +16,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
         private ushort NEXTRESERVATION ( SplusExecutionContext __context__, ushort BENABLEREQUESTNEXTRESERV ) 
             { 
             ushort IEVENTSTARTTIME = 0;
-            ushort IFOUNDA = 0;
+            ushort ICANDIDATE = 0;
             ushort ICURRENTEVENT = 0;
             ushort INEXTEVENT = 0;
             ushort IEVENTENDTIME = 0;
@@ -37,7 +37,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             __context__.SourceCodeLine = 2864;
             INEXTEVENT = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 2865;
-            IFOUNDA = (ushort) ( 0 ) ; 
+            ICANDIDATE = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 2867;
             if ( Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
                 {
@@ -281,14 +281,14 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     for ( I  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (I  >= __FN_FORSTART_VAL__1) && (I  <= __FN_FOREND_VAL__1) ) : ( (I  <= __FN_FORSTART_VAL__1) && (I  >= __FN_FOREND_VAL__1) ) ; I  += (ushort)__FN_FORSTEP_VAL__1) 
                         { 
                         __context__.SourceCodeLine = 3027;
-                        IFOUNDA = (ushort) ( 0 ) ; 
+                        ICANDIDATE = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 3028;
                         // Dates are compared as strings, so G_SDATETODAY and the stored dates must
                         // share one exact format. Booking starts and ends today: a candidate.
                         if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue  ( Functions.BoolToInt ( (G_SDATETODAY == MEETINGEVENT[ I ].STARTDATE))  ) && Functions.TestForTrue  ( Functions.BoolToInt ( (G_SDATETODAY == MEETINGEVENT[ I ].ENDDATE))  )  )  ) ) 
                             { 
                             __context__.SourceCodeLine = 3031;
-                            IFOUNDA = (ushort) ( 1 ) ; 
+                            ICANDIDATE = (ushort) ( 1 ) ; 
                             } 
                         
                         else 
@@ -299,13 +299,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                             if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue  ( Functions.BoolToInt ( (G_SDATETODAY == MEETINGEVENT[ I ].STARTDATE))  ) && Functions.TestForTrue  ( Functions.BoolToInt ( (DATETOINTEGER( __context__ , G_SDATETODAY) < DATETOINTEGER( __context__ , MEETINGEVENT[ I ].ENDDATE)))  )  )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 3036;
-                                IFOUNDA = (ushort) ( 1 ) ; 
+                                ICANDIDATE = (ushort) ( 1 ) ; 
                                 } 
                             
                             } 
                         
                         __context__.SourceCodeLine = 3040;
-                        if ( Functions.TestForTrue  ( IFOUNDA )  ) 
+                        if ( Functions.TestForTrue  ( ICANDIDATE )  ) 
                             {
                             __context__.SourceCodeLine = 3043;
                             IEVENTSTARTTIME = (ushort) ( TIMETOINTEGER( __context__ , MEETINGEVENT[ I ].STARTTIME, 1) ) ; 

@@ -2,7 +2,6 @@ using System;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_;
 
 namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
 {                   

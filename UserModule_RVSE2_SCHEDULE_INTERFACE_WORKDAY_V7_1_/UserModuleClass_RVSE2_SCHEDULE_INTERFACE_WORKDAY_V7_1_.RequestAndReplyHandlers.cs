@@ -73,7 +73,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 __context__.SourceCodeLine = 9958;
                 // This requests a whole-day window for today, starting at midnight and covering 24
                 // hours.
-                GETSCHEDULE (  __context__ , (ushort)( 1 ), (CrestronString)( G_SDATETODAY ), (CrestronString)( "00:00:00" ), (CrestronString)( "24" )) ; 
+                GETSCHEDULE (  __context__ , (ushort)( 1 ), G_SDATETODAY, "00:00:00", "24") ; 
                 }
             
             
@@ -177,7 +177,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             __context__.SourceCodeLine = 9994;
             // G_ICURRENTEVENTNUM indexes MEETINGEVENT directly. It has to be a valid index into
             // the array, or the lookup faults and ObjectCatchHandler handles it.
-            GETMEETINGINFO (  __context__ , (ushort)( 1 ), (ushort)( 1 ), (CrestronString)( MEETINGEVENT[ G_ICURRENTEVENTNUM ].MEETINGID )) ; 
+            GETMEETINGINFO (  __context__ , (ushort)( 1 ), (ushort)( 1 ), MEETINGEVENT[ G_ICURRENTEVENTNUM ].MEETINGID) ; 
             
             
         }
@@ -198,7 +198,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             // meeting's id and not an old one.
             UPDATENEXTRESERVINFO (  __context__  ) ; 
             __context__.SourceCodeLine = 10001;
-            GETMEETINGINFO (  __context__ , (ushort)( 2 ), (ushort)( 1 ), (CrestronString)( NEXTEVENT.MEETINGID )) ; 
+            GETMEETINGINFO (  __context__ , (ushort)( 2 ), (ushort)( 1 ), NEXTEVENT.MEETINGID) ; 
             
             
         }
@@ -591,13 +591,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     __context__.SourceCodeLine = 10158;
                     // An AllData request sends sections 1, 2, 3 and 5, which are the same ones the
                     // single Get IDs below ask for. Section 4 is never sent from here.
-                    SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 1 ), (CrestronString)( "" )) ; 
+                    SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 1 ), "") ; 
                     __context__.SourceCodeLine = 10159;
-                    SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 2 ), (CrestronString)( "" )) ; 
+                    SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 2 ), "") ; 
                     __context__.SourceCodeLine = 10160;
-                    SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 3 ), (CrestronString)( "" )) ; 
+                    SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 3 ), "") ; 
                     __context__.SourceCodeLine = 10161;
-                    SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 5 ), (CrestronString)( "" )) ; 
+                    SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 5 ), "") ; 
                     } 
                 
                 else 
@@ -606,7 +606,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     if ( Functions.TestForTrue  ( ( Functions.Find( "<Get ID=\"WorkdaySchedule\" />" , FROM_REMOTE_SYS_MOD_DATAOUT__DOLLAR__ ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 10165;
-                        SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 1 ), (CrestronString)( "" )) ; 
+                        SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 1 ), "") ; 
                         } 
                     
                     else 
@@ -615,7 +615,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                         if ( Functions.TestForTrue  ( ( Functions.Find( "<Get ID=\"CurrentMeetingInfo\" />" , FROM_REMOTE_SYS_MOD_DATAOUT__DOLLAR__ ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 10169;
-                            SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 2 ), (CrestronString)( "" )) ; 
+                            SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 2 ), "") ; 
                             } 
                         
                         else 
@@ -624,7 +624,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                             if ( Functions.TestForTrue  ( ( Functions.Find( "<Get ID=\"NextReservation\" />" , FROM_REMOTE_SYS_MOD_DATAOUT__DOLLAR__ ))  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 10173;
-                                SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 3 ), (CrestronString)( "" )) ; 
+                                SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 3 ), "") ; 
                                 } 
                             
                             else 
@@ -633,7 +633,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                 if ( Functions.TestForTrue  ( ( Functions.Find( "<Get ID=\"DateTime\" />" , FROM_REMOTE_SYS_MOD_DATAOUT__DOLLAR__ ))  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 10177;
-                                    SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 5 ), (CrestronString)( "" )) ; 
+                                    SENDREMOTESYSTEMDATA (  __context__ , (ushort)( 5 ), "") ; 
                                     } 
                                 
                                 }

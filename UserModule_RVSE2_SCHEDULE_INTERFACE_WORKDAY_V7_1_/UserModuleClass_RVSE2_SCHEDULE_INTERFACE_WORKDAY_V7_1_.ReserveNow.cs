@@ -1,7 +1,6 @@
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_;
 namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
 {
     public partial class UserModuleClass_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_ : SplusObject
@@ -26,10 +25,6 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             sTime  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 8, this );
             CrestronString sNextReservationStartTime;
             sNextReservationStartTime  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 8, this );
-            CrestronString sEndTime;
-            sEndTime  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
-            CrestronString sStartTime;
-            sStartTime  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
             ushort iMonth = 0;
             ushort iDay = 0;
             ushort iYear = 0;
@@ -61,7 +56,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             // the form TIMETOINTEGER is given here and below.
             sTime  .UpdateValue ( Functions.Left ( sTime ,  (int) ( 5 ) )  ) ; 
             __context__.SourceCodeLine = 5429;
-            TIMETOINTEGER (  __context__ , (CrestronString)( sTime ), (ushort)( 1 )) ; 
+            TIMETOINTEGER (  __context__ , sTime, (ushort)( 1 )) ; 
             __context__.SourceCodeLine = 5431;
             // The date is read by position, so G_SDATETODAY must keep a fixed YYYY?MM?DD layout.
             // The year is the left 4 characters, the month is characters 6 and 7, and the day is
@@ -90,9 +85,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 __context__.SourceCodeLine = 5449;
                 // Mode 2 of TIMETOINTEGER is used for both times, so they share one unit and can
                 // be compared directly.
-                iNextReservationStartTime = (ushort) ( TIMETOINTEGER( __context__ , (CrestronString)( sNextReservationStartTime ), (ushort)( 2 )) ) ; 
+                iNextReservationStartTime = (ushort) ( TIMETOINTEGER( __context__ , sNextReservationStartTime, (ushort)( 2 )) ) ; 
                 __context__.SourceCodeLine = 5452;
-                iStartTimeMinutes = (ushort) ( TIMETOINTEGER( __context__ , (CrestronString)( sTime ), (ushort)( 2 )) ) ; 
+                iStartTimeMinutes = (ushort) ( TIMETOINTEGER( __context__ , sTime, (ushort)( 2 )) ) ; 
                 __context__.SourceCodeLine = 5455;
                 // This is the longest allowed end. For example, a start of 600 (10:00) plus a
                 // MAX_TIME of 60 gives 660 (11:00).
@@ -156,7 +151,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 __context__.SourceCodeLine = 5501;
                 // Same calculation as the next-reservation branch, but with no reservation to clip
                 // against.
-                iStartTimeMinutes = (ushort) ( TIMETOINTEGER( __context__ , (CrestronString)( sTime ), (ushort)( 2 )) ) ; 
+                iStartTimeMinutes = (ushort) ( TIMETOINTEGER( __context__ , sTime, (ushort)( 2 )) ) ; 
                 __context__.SourceCodeLine = 5504;
                 iEndTime = (ushort) ( (iStartTimeMinutes + MAX_TIME) ) ; 
                 __context__.SourceCodeLine = 5506;
@@ -271,9 +266,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             __context__.SourceCodeLine = 5591;
             sShortEndTime  .UpdateValue ( Functions.ItoA (  (int) ( iEndHour ) ) + ":" + Functions.ItoA (  (int) ( iEndMin ) )  ) ; 
             __context__.SourceCodeLine = 5593;
-            sShortStartTime  .UpdateValue ( FORMATTIME (  __context__ , (CrestronString)( sShortStartTime ) )  ) ; 
+            sShortStartTime  .UpdateValue ( FORMATTIME (  __context__ , sShortStartTime )  ) ; 
             __context__.SourceCodeLine = 5594;
-            sShortEndTime  .UpdateValue ( FORMATTIME (  __context__ , (CrestronString)( sShortEndTime ) )  ) ; 
+            sShortEndTime  .UpdateValue ( FORMATTIME (  __context__ , sShortEndTime )  ) ; 
             __context__.SourceCodeLine = 5596;
             // This subtraction is unsigned, so it depends on the end being no earlier than the
             // start. Both branches above only ever add MAX_TIME or clip to a later reservation,
@@ -340,7 +335,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 __context__.SourceCodeLine = 5629;
                 RESERVENOWSETLABELS (  __context__ , (ushort)( MAX_TIME ), (ushort)( iDurationMinutes )) ; 
                 __context__.SourceCodeLine = 5630;
-                RESERVENOWSETDATA (  __context__ , (ushort)( MAX_TIME ), (RESERVENOWDATA)( ReserveNowData )) ; 
+                RESERVENOWSETDATA (  __context__ , (ushort)( MAX_TIME ), ReserveNowData) ; 
                 } 
             
             else 
@@ -350,9 +345,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 __context__.SourceCodeLine = 5637;
                 RESERVE_NOW_END_TIME__DOLLAR__  .UpdateValue ( sShortEndTime  ) ; 
                 __context__.SourceCodeLine = 5640;
-                G_SRESERVENOWDTSTART  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , (RESERVENOWDATA)( ReserveNowData ), "Start")  ) ; 
+                G_SRESERVENOWDTSTART  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , ReserveNowData, "Start")  ) ; 
                 __context__.SourceCodeLine = 5641;
-                G_SRESERVENOWDTEND  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , (RESERVENOWDATA)( ReserveNowData ), "End")  ) ; 
+                G_SRESERVENOWDTEND  .UpdateValue ( RESERVENOWTOINTDATEFORMAT (  __context__ , ReserveNowData, "End")  ) ; 
                 } 
             
             __context__.SourceCodeLine = 5644;

@@ -23,7 +23,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             
                 
                 __context__.SourceCodeLine = 2708;
-                GETSCHEDULE (  __context__ , (ushort)( 1 ), (CrestronString)( G_SDATETODAY ), (CrestronString)( "00:00:00"  ), (CrestronString)( "24"  )) ; 
+                GETSCHEDULE (  __context__ , (ushort)( 1 ), G_SDATETODAY, "00:00:00", "24") ; 
                 
             
         

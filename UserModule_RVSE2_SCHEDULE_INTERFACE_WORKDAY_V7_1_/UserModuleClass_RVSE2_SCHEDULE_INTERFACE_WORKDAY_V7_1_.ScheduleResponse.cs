@@ -369,7 +369,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                         // "12,15" gives start block 12 and end block 15. A block
                                         // of "0" marks an event that cannot be placed, and such an
                                         // event is not stored.
-                                        SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 0 ), (CrestronString)( SSTARTDATE ), (CrestronString)( S24HRSTARTTIME ), (CrestronString)( SENDDATE ), (CrestronString)( S24HRENDTIME ) )  ) ; 
+                                        SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 0 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                         __context__.SourceCodeLine = 6651;
                                         // Remove cuts "12," off the front, leaving "15" in
                                         // SCALENDARBLOCK. The next line strips the trailing comma
@@ -553,7 +553,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (IAUTOUPDATECOUNT < 48) ))) ) 
                                             { 
                                             __context__.SourceCodeLine = 6763;
-                                            SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 1 ), (CrestronString)( SSTARTDATE ), (CrestronString)( S24HRSTARTTIME ), (CrestronString)( SENDDATE ), (CrestronString)( S24HRENDTIME ) )  ) ; 
+                                            SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 1 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                             __context__.SourceCodeLine = 6765;
                                             SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                             __context__.SourceCodeLine = 6766;
@@ -710,7 +710,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                     // Looks up the workday entry by meeting id. A result
                                                     // of 0 means the event is not stored, and nothing is
                                                     // changed.
-                                                    ICOUNT = (ushort) ( EVENTINDEX( __context__ , (ushort)( 0 ), (ushort)( 1 ), (CrestronString)( SMEETINGID ) ) ) ; 
+                                                    ICOUNT = (ushort) ( EVENTINDEX( __context__ , (ushort)( 0 ), (ushort)( 1 ), SMEETINGID ) ) ; 
                                                     __context__.SourceCodeLine = 6860;
                                                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (ICOUNT > 0) ))) ) 
                                                         { 
@@ -735,7 +735,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                     if ( Functions.TestForTrue  ( ( AUTO_UPDATE_PROCESS_ACTIVE  .Value)) ) 
                                                         { 
                                                         __context__.SourceCodeLine = 6875;
-                                                        IAUTOUPDATECOUNT = (ushort) ( EVENTINDEX( __context__ , (ushort)( 1 ), (ushort)( 1 ), (CrestronString)( SMEETINGID ) ) ) ; 
+                                                        IAUTOUPDATECOUNT = (ushort) ( EVENTINDEX( __context__ , (ushort)( 1 ), (ushort)( 1 ), SMEETINGID ) ) ; 
                                                         __context__.SourceCodeLine = 6877;
                                                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (IAUTOUPDATECOUNT > 0) ))) ) 
                                                             { 
@@ -836,7 +836,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                     } 
                                                                 
                                                                 __context__.SourceCodeLine = 6946;
-                                                                IAUTOUPDATEFOUNDINDEX = (ushort) ( EVENTINDEX( __context__ , (ushort)( 1 ), (ushort)( 1 ), (CrestronString)( SMEETINGID ) ) ) ; 
+                                                                IAUTOUPDATEFOUNDINDEX = (ushort) ( EVENTINDEX( __context__ , (ushort)( 1 ), (ushort)( 1 ), SMEETINGID ) ) ; 
                                                                 } 
                                                             
                                                             __context__.SourceCodeLine = 6950;
@@ -850,7 +850,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                     } 
                                                                 
                                                                 __context__.SourceCodeLine = 6957;
-                                                                IAUTOUPDATEFOUNDINDEX = (ushort) ( EVENTINDEX( __context__ , (ushort)( 1 ), (ushort)( 2 ), (CrestronString)( SINSTANCEID ) ) ) ; 
+                                                                IAUTOUPDATEFOUNDINDEX = (ushort) ( EVENTINDEX( __context__ , (ushort)( 1 ), (ushort)( 2 ), SINSTANCEID ) ) ; 
                                                                 } 
                                                             
                                                             __context__.SourceCodeLine = 6962;
@@ -1031,7 +1031,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                                     } 
                                                                                 
                                                                                 __context__.SourceCodeLine = 7118;
-                                                                                IAUTOUPDATEFOUNDINDEX = (ushort) ( MOVEEVENT( __context__ , (ushort)( 1 ), (ushort)( IAUTOUPDATEFOUNDINDEX ), (CrestronString)( SSTARTDATE ), (CrestronString)( S24HRSTARTTIME ) ) ) ; 
+                                                                                IAUTOUPDATEFOUNDINDEX = (ushort) ( MOVEEVENT( __context__ , (ushort)( 1 ), (ushort)( IAUTOUPDATEFOUNDINDEX ), SSTARTDATE, S24HRSTARTTIME ) ) ; 
                                                                                 } 
                                                                             
                                                                             else 
@@ -1053,7 +1053,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                     // The entry is rewritten even when it has not moved.
                                                                     // The write is skipped only when CALENDARBLOCK
                                                                     // returns "0" for either block.
-                                                                    SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 1 ), (CrestronString)( SSTARTDATE ), (CrestronString)( S24HRSTARTTIME ), (CrestronString)( SENDDATE ), (CrestronString)( S24HRENDTIME ) )  ) ; 
+                                                                    SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 1 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                                                     __context__.SourceCodeLine = 7134;
                                                                     SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                                                     __context__.SourceCodeLine = 7135;
@@ -1185,7 +1185,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                         else 
                                                                             { 
                                                                             __context__.SourceCodeLine = 7223;
-                                                                            IAUTOUPDATECOUNT = (ushort) ( EVENTINSERTINDEX( __context__ , (ushort)( 1 ), (CrestronString)( SSTARTDATE ), (CrestronString)( S24HRSTARTTIME ) ) ) ; 
+                                                                            IAUTOUPDATECOUNT = (ushort) ( EVENTINSERTINDEX( __context__ , (ushort)( 1 ), SSTARTDATE, S24HRSTARTTIME ) ) ; 
                                                                             __context__.SourceCodeLine = 7226;
                                                                             // An insert index past the current count appends at
                                                                             // the end, so no shift is needed.
@@ -1220,7 +1220,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IAUTOUPDATECOUNT > 0) ))) 
                                                                     { 
                                                                     __context__.SourceCodeLine = 7252;
-                                                                    SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 1 ), (CrestronString)( SSTARTDATE ), (CrestronString)( S24HRSTARTTIME ), (CrestronString)( SENDDATE ), (CrestronString)( S24HRENDTIME ) )  ) ; 
+                                                                    SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 1 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                                                     __context__.SourceCodeLine = 7254;
                                                                     SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                                                     __context__.SourceCodeLine = 7255;
@@ -1297,7 +1297,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                 } 
                                                             
                                                             __context__.SourceCodeLine = 7302;
-                                                            IFOUNDINDEX = (ushort) ( EVENTINDEX( __context__ , (ushort)( 0 ), (ushort)( 1 ), (CrestronString)( SMEETINGID ) ) ) ; 
+                                                            IFOUNDINDEX = (ushort) ( EVENTINDEX( __context__ , (ushort)( 0 ), (ushort)( 1 ), SMEETINGID ) ) ; 
                                                             } 
                                                         
                                                         __context__.SourceCodeLine = 7306;
@@ -1311,7 +1311,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                 } 
                                                             
                                                             __context__.SourceCodeLine = 7313;
-                                                            IFOUNDINDEX = (ushort) ( EVENTINDEX( __context__ , (ushort)( 0 ), (ushort)( 2 ), (CrestronString)( SINSTANCEID ) ) ) ; 
+                                                            IFOUNDINDEX = (ushort) ( EVENTINDEX( __context__ , (ushort)( 0 ), (ushort)( 2 ), SINSTANCEID ) ) ; 
                                                             } 
                                                         
                                                         __context__.SourceCodeLine = 7317;
@@ -1637,7 +1637,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                             // MOVEEVENT returns the new index. It must replace
                                                                             // IFOUNDINDEX before the data write below, or the
                                                                             // write would land on the wrong entry.
-                                                                            IFOUNDINDEX = (ushort) ( MOVEEVENT( __context__ , (ushort)( 0 ), (ushort)( IFOUNDINDEX ), (CrestronString)( SSTARTDATE ), (CrestronString)( S24HRSTARTTIME ) ) ) ; 
+                                                                            IFOUNDINDEX = (ushort) ( MOVEEVENT( __context__ , (ushort)( 0 ), (ushort)( IFOUNDINDEX ), SSTARTDATE, S24HRSTARTTIME ) ) ; 
                                                                             } 
                                                                         
                                                                         else 
@@ -1656,7 +1656,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                     }
                                                                 
                                                                 __context__.SourceCodeLine = 7591;
-                                                                SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 0 ), (CrestronString)( SSTARTDATE ), (CrestronString)( S24HRSTARTTIME ), (CrestronString)( SENDDATE ), (CrestronString)( S24HRENDTIME ) )  ) ; 
+                                                                SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 0 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                                                 __context__.SourceCodeLine = 7593;
                                                                 SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                                                 __context__.SourceCodeLine = 7594;
@@ -1790,7 +1790,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                         // The slot is chosen by start date and time so the
                                                                         // list stays sorted. Entries from that slot onward
                                                                         // are shifted down before the count grows.
-                                                                        ICOUNT = (ushort) ( EVENTINSERTINDEX( __context__ , (ushort)( 0 ), (CrestronString)( SSTARTDATE ), (CrestronString)( S24HRSTARTTIME ) ) ) ; 
+                                                                        ICOUNT = (ushort) ( EVENTINSERTINDEX( __context__ , (ushort)( 0 ), SSTARTDATE, S24HRSTARTTIME ) ) ; 
                                                                         __context__.SourceCodeLine = 7693;
                                                                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ICOUNT <= G_ISTOREDEVENTCOUNT))) ) 
                                                                             { 
@@ -1998,7 +1998,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                 __context__.SourceCodeLine = 7855;
                                                                 IEVENTROOMREQUESTCHANGE = (ushort) ( 1 ) ; 
                                                                 __context__.SourceCodeLine = 7858;
-                                                                SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 0 ), (CrestronString)( SSTARTDATE ), (CrestronString)( S24HRSTARTTIME ), (CrestronString)( SENDDATE ), (CrestronString)( S24HRENDTIME ) )  ) ; 
+                                                                SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 0 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                                                 __context__.SourceCodeLine = 7860;
                                                                 SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                                                 __context__.SourceCodeLine = 7861;
@@ -2464,7 +2464,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     __context__.SourceCodeLine = 8077;
                     HAVE_VALID_WORKDAY_SCHED  .Value = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 8079;
-                    SCHEDULE_LABEL__DOLLAR__  .UpdateValue ( FORMATDATE( __context__ , (CrestronString)( G_SDATETODAY ), (ushort)( 1 ))  ) ; 
+                    SCHEDULE_LABEL__DOLLAR__  .UpdateValue ( FORMATDATE( __context__ , G_SDATETODAY, (ushort)( 1 ))  ) ; 
                     __context__.SourceCodeLine = 8081;
                     LAST_RECEIVED_SCHEDULE_TIME_DATE__DOLLAR__  .UpdateValue ( Functions.Date ( (int)( 1 ) ) + " " + Functions.Time ( )  ) ; 
                     __context__.SourceCodeLine = 8083;
@@ -2760,7 +2760,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                     __context__.SourceCodeLine = 8265;
                                     NEXTEVENT . ISEXCHANGEPRIVATE = (ushort) ( 0 ) ; 
                                     __context__.SourceCodeLine = 8267;
-                                    SNEXTDAYDATE  .UpdateValue ( NEXTDAYDATE( __context__ , (CrestronString)( G_SDATETODAY ), "3")  ) ; 
+                                    SNEXTDAYDATE  .UpdateValue ( NEXTDAYDATE( __context__ , G_SDATETODAY, "3")  ) ; 
                                     __context__.SourceCodeLine = 8269;
                                     SENDFREEBUSYATTRIBUTEDATA (  __context__ , SNEXTDAYDATE, "00:00:00") ; 
                                     } 
@@ -2787,7 +2787,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 __context__.SourceCodeLine = 8279;
                 G_BNEEDANOTHERWORKDAYREQUEST = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 8281;
-                GETSCHEDULE (  __context__ , (ushort)( 1 ), (CrestronString)( G_SDATETODAY ), "00:00:00", "24") ; 
+                GETSCHEDULE (  __context__ , (ushort)( 1 ), G_SDATETODAY, "00:00:00", "24") ; 
                 } 
             
             
