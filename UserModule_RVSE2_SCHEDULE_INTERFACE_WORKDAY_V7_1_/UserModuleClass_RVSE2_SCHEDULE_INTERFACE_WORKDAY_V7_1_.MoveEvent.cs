@@ -352,14 +352,14 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
         /// </summary>
         Crestron.Logos.SplusObjects.CrestronString CALENDARBLOCK( Crestron.Logos.SplusObjects.SplusExecutionContext __context__, ushort ITYPE, Crestron.Logos.SplusObjects.CrestronString SSTARTDATE , Crestron.Logos.SplusObjects.CrestronString SSTARTTIME , Crestron.Logos.SplusObjects.CrestronString SENDDATE , Crestron.Logos.SplusObjects.CrestronString SENDTIME )
             {
-            ushort ISTARTS = 0;
-            ushort IENDSEVENT = 0;
-            ushort IENDS = 0;
-            ushort IENDSEVENTFOUND = 0;
-            ushort ISTARTSEVENT = 0;
-            ushort ISTARTSEVENTFOUND = 0;
-            ushort IBEGINBLOCK = 0;
+            ushort ISTARTMIN = 0;
             ushort IENDBLOCK = 0;
+            ushort IENDMIN = 0;
+            ushort IFINDENDBLOCK = 0;
+            ushort ISTARTBLOCK = 0;
+            ushort IFINDSTARTBLOCK = 0;
+            ushort IBLOCKSTARTMIN = 0;
+            ushort IBLOCKENDMIN = 0;
             ushort ILOOP = 0;
             
             Crestron.Logos.SplusObjects.CrestronString STODAY;
@@ -386,13 +386,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 } 
             
             __context__.SourceCodeLine = 6267;
-            ISTARTSEVENT = (ushort) ( 0 ) ; 
+            ISTARTBLOCK = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 6268;
-            IENDSEVENT = (ushort) ( 0 ) ; 
+            IENDBLOCK = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 6269;
-            ISTARTSEVENTFOUND = (ushort) ( 0 ) ; 
+            IFINDSTARTBLOCK = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 6270;
-            IENDSEVENTFOUND = (ushort) ( 0 ) ; 
+            IFINDENDBLOCK = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 6272;
             // ITYPE 0 checks against today's date. Any other value checks against the auto-update
             // request date.
@@ -422,9 +422,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     } 
                 
                 __context__.SourceCodeLine = 6291;
-                ISTARTSEVENTFOUND = (ushort) ( 1 ) ; 
+                IFINDSTARTBLOCK = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 6292;
-                IENDSEVENTFOUND = (ushort) ( 1 ) ; 
+                IFINDENDBLOCK = (ushort) ( 1 ) ; 
                 } 
             
             else 
@@ -442,9 +442,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                         } 
                     
                     __context__.SourceCodeLine = 6303;
-                    ISTARTSEVENT = (ushort) ( 1 ) ; 
+                    ISTARTBLOCK = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 6305;
-                    IENDSEVENTFOUND = (ushort) ( 1 ) ; 
+                    IFINDENDBLOCK = (ushort) ( 1 ) ; 
                     } 
                 
                 else 
@@ -462,9 +462,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                             } 
                         
                         __context__.SourceCodeLine = 6316;
-                        IENDSEVENT = (ushort) ( 48 ) ; 
+                        IENDBLOCK = (ushort) ( 48 ) ; 
                         __context__.SourceCodeLine = 6318;
-                        ISTARTSEVENTFOUND = (ushort) ( 1 ) ; 
+                        IFINDSTARTBLOCK = (ushort) ( 1 ) ; 
                         } 
                     
                     else 
@@ -482,9 +482,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                 } 
                             
                             __context__.SourceCodeLine = 6329;
-                            ISTARTSEVENT = (ushort) ( 1 ) ; 
+                            ISTARTBLOCK = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6330;
-                            IENDSEVENT = (ushort) ( 48 ) ; 
+                            IENDBLOCK = (ushort) ( 48 ) ; 
                             }
                         
                         }
@@ -496,12 +496,12 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             __context__.SourceCodeLine = 6334;
             // The start and end lookups only run for a time that falls on this day. Otherwise the
             // fixed 1 or 48 set above stays.
-            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ISTARTSEVENTFOUND ) ) 
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( IFINDSTARTBLOCK ) ) 
                 { 
                 __context__.SourceCodeLine = 6336;
                 // The block tests below treat this value as minutes after midnight, in 30-minute
                 // steps. For example, 09:15 gives 555.
-                ISTARTS = (ushort) ( TIMETOINTEGER( __context__ , SSTARTTIME , (ushort)( 2 ) ) ) ; 
+                ISTARTMIN = (ushort) ( TIMETOINTEGER( __context__ , SSTARTTIME , (ushort)( 2 ) ) ) ; 
                 __context__.SourceCodeLine = 6339;
                 ushort __FN_FORSTART_VAL__1 = (ushort) ( 1 ) ;
                 ushort __FN_FOREND_VAL__1 = (ushort)48;
@@ -511,16 +511,16 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     __context__.SourceCodeLine = 6341;
                     // Block k covers minutes 30(k-1) up to but not including 30k. For example,
                     // block 19 covers 540 to 569, so 555 falls in block 19.
-                    IBEGINBLOCK = (ushort) ( (ILOOP * 30 - 30) ) ; 
+                    IBLOCKSTARTMIN = (ushort) ( (ILOOP * 30 - 30) ) ; 
                     __context__.SourceCodeLine = 6342;
-                    IENDBLOCK = (ushort) ( (ILOOP * 30) ) ; 
+                    IBLOCKENDMIN = (ushort) ( (ILOOP * 30) ) ; 
                     __context__.SourceCodeLine = 6344;
                     // A start time that matches no block, such as one at or past 1440, leaves the
                     // start block at 0.
-                    if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (ISTARTS >= IBEGINBLOCK) ) ) && Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (ISTARTS < IENDBLOCK) ) ) )) ) 
+                    if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (ISTARTMIN >= IBLOCKSTARTMIN) ) ) && Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (ISTARTMIN < IBLOCKENDMIN) ) ) )) ) 
                         { 
                         __context__.SourceCodeLine = 6347;
-                        ISTARTSEVENT = (ushort) ( ILOOP ) ; 
+                        ISTARTBLOCK = (ushort) ( ILOOP ) ; 
                         __context__.SourceCodeLine = 6348;
                         break ; 
                         } 
@@ -531,12 +531,12 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 } 
             
             __context__.SourceCodeLine = 6354;
-            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( IENDSEVENTFOUND ) ) 
+            if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( IFINDENDBLOCK ) ) 
                 { 
                 __context__.SourceCodeLine = 6356;
                 // The end lookup uses an interval that is open at the start, so an event ending
                 // exactly on a half-hour boundary does not take in the next block.
-                IENDS = (ushort) ( TIMETOINTEGER( __context__ , SENDTIME , (ushort)( 2 ) ) ) ; 
+                IENDMIN = (ushort) ( TIMETOINTEGER( __context__ , SENDTIME , (ushort)( 2 ) ) ) ; 
                 __context__.SourceCodeLine = 6359;
                 ushort __FN_FORSTART_VAL__2 = (ushort) ( 1 ) ;
                 ushort __FN_FOREND_VAL__2 = (ushort)48;
@@ -544,17 +544,17 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                 for ( ILOOP  = __FN_FORSTART_VAL__2; (__FN_FORSTEP_VAL__2 > 0)  ? ((ILOOP  >= __FN_FORSTART_VAL__2) && (ILOOP  <= __FN_FOREND_VAL__2)) : ((ILOOP  <= __FN_FORSTART_VAL__2) && (ILOOP  >= __FN_FOREND_VAL__2)); ILOOP  += (ushort)__FN_FORSTEP_VAL__2) 
                     { 
                     __context__.SourceCodeLine = 6361;
-                    IBEGINBLOCK = (ushort) ( (ILOOP * 30 - 30) ) ; 
+                    IBLOCKSTARTMIN = (ushort) ( (ILOOP * 30 - 30) ) ; 
                     __context__.SourceCodeLine = 6362;
-                    IENDBLOCK = (ushort) ( (ILOOP * 30) ) ; 
+                    IBLOCKENDMIN = (ushort) ( (ILOOP * 30) ) ; 
                     __context__.SourceCodeLine = 6364;
                     // For example, an end of 10:00 is 600, which falls in block 20 (above 570, up
                     // to 600) and not block 21. An end of 00:00 is 0, which matches no block, so
                     // the end block stays 0.
-                    if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (IENDS > IBEGINBLOCK) ) ) && Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (IENDS <= IENDBLOCK) ) ) )) ) 
+                    if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (IENDMIN > IBLOCKSTARTMIN) ) ) && Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (IENDMIN <= IBLOCKENDMIN) ) ) )) ) 
                         { 
                         __context__.SourceCodeLine = 6367;
-                        IENDSEVENT = (ushort) ( ILOOP ) ; 
+                        IENDBLOCK = (ushort) ( ILOOP ) ; 
                         __context__.SourceCodeLine = 6368;
                         break ; 
                         } 
@@ -568,15 +568,15 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)  ) ) 
                 { 
                 __context__.SourceCodeLine = 6375;
-                Trace( "  StartBlock:{0:d}\r\n", (object)(ISTARTSEVENT)) ; 
+                Trace( "  StartBlock:{0:d}\r\n", (object)(ISTARTBLOCK)) ; 
                 __context__.SourceCodeLine = 6376;
-                Trace( "  EndBlock:{0:d}\r\n", (object)(IENDSEVENT)) ; 
+                Trace( "  EndBlock:{0:d}\r\n", (object)(IENDBLOCK)) ; 
                 } 
             
             __context__.SourceCodeLine = 6379;
             // Both numbers are joined with a comma and no padding. For example, 09:15 to 10:00 on
             // the same day gives "19,20".
-            SEVENTBLOCK  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA (  (int) ( ISTARTSEVENT ) ) + "," + Crestron.Logos.SplusLibrary.Functions.ItoA (  (int) ( IENDSEVENT ) )  ) ; 
+            SEVENTBLOCK  .UpdateValue ( Crestron.Logos.SplusLibrary.Functions.ItoA (  (int) ( ISTARTBLOCK ) ) + "," + Crestron.Logos.SplusLibrary.Functions.ItoA (  (int) ( IENDBLOCK ) )  ) ; 
             __context__.SourceCodeLine = 6381;
             return ( SEVENTBLOCK ) ; 
             

@@ -17,7 +17,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
         /// </summary>
         private void PROCESSSCHEDULERESPONSE (  SplusExecutionContext __context__, ushort IRESPONSETYPE , CrestronString SDATA ) 
             { 
-            ushort ISTART = 0;
+            ushort IPARSERSTATE = 0;
             
             CrestronString STEMPSTRING;
             STEMPSTRING  = new CrestronString( 2000, this );
@@ -50,11 +50,11 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             CrestronString SCALENDARBLOCK;
             SCALENDARBLOCK  = new CrestronString( 5, this );
             
-            CrestronString SSTARTEND24HR;
-            SSTARTEND24HR  = new CrestronString( 3, this );
+            CrestronString SSTARTBLOCK;
+            SSTARTBLOCK  = new CrestronString( 3, this );
             
-            CrestronString SENDSTART24HR;
-            SENDSTART24HR  = new CrestronString( 3, this );
+            CrestronString SENDBLOCK;
+            SENDBLOCK  = new CrestronString( 3, this );
             
             CrestronString SORGANIZER;
             SORGANIZER  = new CrestronString( 100, this );
@@ -177,7 +177,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
             if ( Functions.TestForTrue  ( ( Functions.Not( Functions.Find( "<Errors>" , SDATA ) ))) ) 
                 { 
                 __context__.SourceCodeLine = 6532;
-                ISTART = (ushort) ( 1 ) ; 
+                IPARSERSTATE = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 6534;
                 IEVENTROOMREQUESTCHANGE = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 6535;
@@ -273,10 +273,10 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     // the loop would never end.
                     STEMPSTRING  .UpdateValue ( Functions.Remove ( ">" , SDATA )  ) ; 
                     __context__.SourceCodeLine = 6588;
-                    // ISTART is a small parser state. 1 is normal tag handling. 3 means the parser
-                    // is inside a LiveMeeting block, which is skipped except for its URL. 4 means
-                    // the parser is collecting Subject text, which may span several tokens.
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (ISTART == 1) ))) ) 
+                    // IPARSERSTATE 1 is normal tag handling. 3 means the parser is inside a
+                    // LiveMeeting block, which is skipped except for its URL. 4 means the parser
+                    // is collecting Subject text, which may span several tokens.
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (IPARSERSTATE == 1) ))) ) 
                         { 
                         __context__.SourceCodeLine = 6593;
                         // The opening Event tag resets every per-event field. Without this reset,
@@ -374,13 +374,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                         // Remove cuts "12," off the front, leaving "15" in
                                         // SCALENDARBLOCK. The next line strips the trailing comma
                                         // from "12,".
-                                        SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
+                                        SSTARTBLOCK  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                         __context__.SourceCodeLine = 6652;
-                                        SSTARTEND24HR  .UpdateValue ( Functions.Left ( SSTARTEND24HR ,  (int) ( (Functions.Length( SSTARTEND24HR ) - 1) ) )  ) ; 
+                                        SSTARTBLOCK  .UpdateValue ( Functions.Left ( SSTARTBLOCK ,  (int) ( (Functions.Length( SSTARTBLOCK ) - 1) ) )  ) ; 
                                         __context__.SourceCodeLine = 6653;
-                                        SENDSTART24HR  .UpdateValue ( SCALENDARBLOCK  ) ; 
+                                        SENDBLOCK  .UpdateValue ( SCALENDARBLOCK  ) ; 
                                         __context__.SourceCodeLine = 6656;
-                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTEND24HR != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDSTART24HR != "0" )) ))) ) 
+                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTBLOCK != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDBLOCK != "0" )) ))) ) 
                                             { 
                                             __context__.SourceCodeLine = 6661;
                                             // SLASTENDDATE is empty only for the first stored
@@ -512,9 +512,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                 __context__.SourceCodeLine = 6736;
                                                 MEETINGEVENT [ ICOUNT]. RECURRING = (ushort) ( IRECURRING ) ; 
                                                 __context__.SourceCodeLine = 6738;
-                                                MEETINGEVENT [ ICOUNT]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTEND24HR ) ) ; 
+                                                MEETINGEVENT [ ICOUNT]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTBLOCK ) ) ; 
                                                 __context__.SourceCodeLine = 6739;
-                                                MEETINGEVENT [ ICOUNT]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDSTART24HR ) ) ; 
+                                                MEETINGEVENT [ ICOUNT]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDBLOCK ) ) ; 
                                                 } 
                                             
                                             } 
@@ -555,13 +555,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                             __context__.SourceCodeLine = 6763;
                                             SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 1 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                             __context__.SourceCodeLine = 6765;
-                                            SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
+                                            SSTARTBLOCK  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                             __context__.SourceCodeLine = 6766;
-                                            SSTARTEND24HR  .UpdateValue ( Functions.Left ( SSTARTEND24HR ,  (int) ( (Functions.Length( SSTARTEND24HR ) - 1) ) )  ) ; 
+                                            SSTARTBLOCK  .UpdateValue ( Functions.Left ( SSTARTBLOCK ,  (int) ( (Functions.Length( SSTARTBLOCK ) - 1) ) )  ) ; 
                                             __context__.SourceCodeLine = 6767;
-                                            SENDSTART24HR  .UpdateValue ( SCALENDARBLOCK  ) ; 
+                                            SENDBLOCK  .UpdateValue ( SCALENDARBLOCK  ) ; 
                                             __context__.SourceCodeLine = 6770;
-                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTEND24HR != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDSTART24HR != "0" )) ))) ) 
+                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTBLOCK != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDBLOCK != "0" )) ))) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 6772;
                                                 IAUTOUPDATECOUNT = (ushort) ( (IAUTOUPDATECOUNT + 1) ) ; 
@@ -597,9 +597,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                 __context__.SourceCodeLine = 6788;
                                                 AUTOUPDATEMEETINGEVENT [ IAUTOUPDATECOUNT]. RECURRING = (ushort) ( IRECURRING ) ; 
                                                 __context__.SourceCodeLine = 6790;
-                                                AUTOUPDATEMEETINGEVENT [ IAUTOUPDATECOUNT]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTEND24HR ) ) ; 
+                                                AUTOUPDATEMEETINGEVENT [ IAUTOUPDATECOUNT]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTBLOCK ) ) ; 
                                                 __context__.SourceCodeLine = 6791;
-                                                AUTOUPDATEMEETINGEVENT [ IAUTOUPDATECOUNT]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDSTART24HR ) ) ; 
+                                                AUTOUPDATEMEETINGEVENT [ IAUTOUPDATECOUNT]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDBLOCK ) ) ; 
                                                 } 
                                             
                                             } 
@@ -1055,13 +1055,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                     // returns "0" for either block.
                                                                     SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 1 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                                                     __context__.SourceCodeLine = 7134;
-                                                                    SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
+                                                                    SSTARTBLOCK  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                                                     __context__.SourceCodeLine = 7135;
-                                                                    SSTARTEND24HR  .UpdateValue ( Functions.Left ( SSTARTEND24HR ,  (int) ( (Functions.Length( SSTARTEND24HR ) - 1) ) )  ) ; 
+                                                                    SSTARTBLOCK  .UpdateValue ( Functions.Left ( SSTARTBLOCK ,  (int) ( (Functions.Length( SSTARTBLOCK ) - 1) ) )  ) ; 
                                                                     __context__.SourceCodeLine = 7136;
-                                                                    SENDSTART24HR  .UpdateValue ( SCALENDARBLOCK  ) ; 
+                                                                    SENDBLOCK  .UpdateValue ( SCALENDARBLOCK  ) ; 
                                                                     __context__.SourceCodeLine = 7139;
-                                                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTEND24HR != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDSTART24HR != "0" )) ))) ) 
+                                                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTBLOCK != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDBLOCK != "0" )) ))) ) 
                                                                         { 
                                                                         __context__.SourceCodeLine = 7141;
                                                                         Trace( "    Updating AutoUpdate Event Data:{0:d}\r\n" , (ushort)( IAUTOUPDATEFOUNDINDEX )) ; 
@@ -1084,9 +1084,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                         __context__.SourceCodeLine = 7151;
                                                                         AUTOUPDATEMEETINGEVENT [ IAUTOUPDATEFOUNDINDEX]. RECURRING = (ushort) ( IRECURRING ) ; 
                                                                         __context__.SourceCodeLine = 7153;
-                                                                        AUTOUPDATEMEETINGEVENT [ IAUTOUPDATEFOUNDINDEX]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTEND24HR ) ) ; 
+                                                                        AUTOUPDATEMEETINGEVENT [ IAUTOUPDATEFOUNDINDEX]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTBLOCK ) ) ; 
                                                                         __context__.SourceCodeLine = 7154;
-                                                                        AUTOUPDATEMEETINGEVENT [ IAUTOUPDATEFOUNDINDEX]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDSTART24HR ) ) ; 
+                                                                        AUTOUPDATEMEETINGEVENT [ IAUTOUPDATEFOUNDINDEX]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDBLOCK ) ) ; 
                                                                         } 
                                                                     
                                                                     } 
@@ -1222,13 +1222,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                     __context__.SourceCodeLine = 7252;
                                                                     SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 1 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                                                     __context__.SourceCodeLine = 7254;
-                                                                    SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
+                                                                    SSTARTBLOCK  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                                                     __context__.SourceCodeLine = 7255;
-                                                                    SSTARTEND24HR  .UpdateValue ( Functions.Left ( SSTARTEND24HR ,  (int) ( (Functions.Length( SSTARTEND24HR ) - 1) ) )  ) ; 
+                                                                    SSTARTBLOCK  .UpdateValue ( Functions.Left ( SSTARTBLOCK ,  (int) ( (Functions.Length( SSTARTBLOCK ) - 1) ) )  ) ; 
                                                                     __context__.SourceCodeLine = 7256;
-                                                                    SENDSTART24HR  .UpdateValue ( SCALENDARBLOCK  ) ; 
+                                                                    SENDBLOCK  .UpdateValue ( SCALENDARBLOCK  ) ; 
                                                                     __context__.SourceCodeLine = 7259;
-                                                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTEND24HR != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDSTART24HR != "0" )) ))) ) 
+                                                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTBLOCK != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDBLOCK != "0" )) ))) ) 
                                                                         { 
                                                                         __context__.SourceCodeLine = 7261;
                                                                         if ( Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)) ) 
@@ -1262,9 +1262,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                         __context__.SourceCodeLine = 7275;
                                                                         AUTOUPDATEMEETINGEVENT [ IAUTOUPDATECOUNT]. RECURRING = (ushort) ( IRECURRING ) ; 
                                                                         __context__.SourceCodeLine = 7277;
-                                                                        AUTOUPDATEMEETINGEVENT [ IAUTOUPDATECOUNT]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTEND24HR ) ) ; 
+                                                                        AUTOUPDATEMEETINGEVENT [ IAUTOUPDATECOUNT]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTBLOCK ) ) ; 
                                                                         __context__.SourceCodeLine = 7278;
-                                                                        AUTOUPDATEMEETINGEVENT [ IAUTOUPDATECOUNT]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDSTART24HR ) ) ; 
+                                                                        AUTOUPDATEMEETINGEVENT [ IAUTOUPDATECOUNT]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDBLOCK ) ) ; 
                                                                         } 
                                                                     
                                                                     } 
@@ -1658,13 +1658,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                 __context__.SourceCodeLine = 7591;
                                                                 SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 0 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                                                 __context__.SourceCodeLine = 7593;
-                                                                SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
+                                                                SSTARTBLOCK  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                                                 __context__.SourceCodeLine = 7594;
-                                                                SSTARTEND24HR  .UpdateValue ( Functions.Left ( SSTARTEND24HR ,  (int) ( (Functions.Length( SSTARTEND24HR ) - 1) ) )  ) ; 
+                                                                SSTARTBLOCK  .UpdateValue ( Functions.Left ( SSTARTBLOCK ,  (int) ( (Functions.Length( SSTARTBLOCK ) - 1) ) )  ) ; 
                                                                 __context__.SourceCodeLine = 7595;
-                                                                SENDSTART24HR  .UpdateValue ( SCALENDARBLOCK  ) ; 
+                                                                SENDBLOCK  .UpdateValue ( SCALENDARBLOCK  ) ; 
                                                                 __context__.SourceCodeLine = 7598;
-                                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTEND24HR != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDSTART24HR != "0" )) ))) ) 
+                                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTBLOCK != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDBLOCK != "0" )) ))) ) 
                                                                     { 
                                                                     __context__.SourceCodeLine = 7600;
                                                                     if ( Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)) ) 
@@ -1694,9 +1694,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                     __context__.SourceCodeLine = 7615;
                                                                     MEETINGEVENT [ IFOUNDINDEX]. RECURRING = (ushort) ( IRECURRING ) ; 
                                                                     __context__.SourceCodeLine = 7617;
-                                                                    MEETINGEVENT [ IFOUNDINDEX]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTEND24HR ) ) ; 
+                                                                    MEETINGEVENT [ IFOUNDINDEX]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTBLOCK ) ) ; 
                                                                     __context__.SourceCodeLine = 7618;
-                                                                    MEETINGEVENT [ IFOUNDINDEX]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDSTART24HR ) ) ; 
+                                                                    MEETINGEVENT [ IFOUNDINDEX]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDBLOCK ) ) ; 
                                                                     } 
                                                                 
                                                                 } 
@@ -2000,13 +2000,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                 __context__.SourceCodeLine = 7858;
                                                                 SCALENDARBLOCK  .UpdateValue ( CALENDARBLOCK( __context__ , (ushort)( 0 ), SSTARTDATE, S24HRSTARTTIME, SENDDATE, S24HRENDTIME )  ) ; 
                                                                 __context__.SourceCodeLine = 7860;
-                                                                SSTARTEND24HR  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
+                                                                SSTARTBLOCK  .UpdateValue ( Functions.Remove ( "," , SCALENDARBLOCK )  ) ; 
                                                                 __context__.SourceCodeLine = 7861;
-                                                                SSTARTEND24HR  .UpdateValue ( Functions.Left ( SSTARTEND24HR ,  (int) ( (Functions.Length( SSTARTEND24HR ) - 1) ) )  ) ; 
+                                                                SSTARTBLOCK  .UpdateValue ( Functions.Left ( SSTARTBLOCK ,  (int) ( (Functions.Length( SSTARTBLOCK ) - 1) ) )  ) ; 
                                                                 __context__.SourceCodeLine = 7862;
-                                                                SENDSTART24HR  .UpdateValue ( SCALENDARBLOCK  ) ; 
+                                                                SENDBLOCK  .UpdateValue ( SCALENDARBLOCK  ) ; 
                                                                 __context__.SourceCodeLine = 7865;
-                                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTEND24HR != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDSTART24HR != "0" )) ))) ) 
+                                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( SSTARTBLOCK != "0" )) && Functions.TestForTrue ( Functions.BoolToInt( SENDBLOCK != "0" )) ))) ) 
                                                                     { 
                                                                     __context__.SourceCodeLine = 7867;
                                                                     if ( Functions.TestForTrue  ( ( DEBUG_LOGIC  .Value)) ) 
@@ -2040,9 +2040,9 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                     __context__.SourceCodeLine = 7881;
                                                                     MEETINGEVENT [ ICOUNT]. RECURRING = (ushort) ( IRECURRING ) ; 
                                                                     __context__.SourceCodeLine = 7883;
-                                                                    MEETINGEVENT [ ICOUNT]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTEND24HR ) ) ; 
+                                                                    MEETINGEVENT [ ICOUNT]. STARTBLOCK = (ushort) ( Functions.Atoi( SSTARTBLOCK ) ) ; 
                                                                     __context__.SourceCodeLine = 7884;
-                                                                    MEETINGEVENT [ ICOUNT]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDSTART24HR ) ) ; 
+                                                                    MEETINGEVENT [ ICOUNT]. ENDBLOCK = (ushort) ( Functions.Atoi( SENDBLOCK ) ) ; 
                                                                     } 
                                                                 
                                                                 } 
@@ -2249,7 +2249,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                             __context__.SourceCodeLine = 7969;
                                                                             // This enters the LiveMeeting skip state. Tags
                                                                             // inside it are not treated as event fields.
-                                                                            ISTART = (ushort) ( 3 ) ; 
+                                                                            IPARSERSTATE = (ushort) ( 3 ) ; 
                                                                             } 
                                                                         
                                                                         else 
@@ -2261,7 +2261,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                                                                 // Subject text may itself contain '>', which splits
                                                                                 // it across several tokens. State 4 joins those
                                                                                 // tokens until the closing Subject tag arrives.
-                                                                                ISTART = (ushort) ( 4 ) ; 
+                                                                                IPARSERSTATE = (ushort) ( 4 ) ; 
                                                                                 } 
                                                                             
                                                                             else 
@@ -2385,13 +2385,13 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                     else 
                         { 
                         __context__.SourceCodeLine = 8032;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTART == 3) ))) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IPARSERSTATE == 3) ))) 
                             { 
                             __context__.SourceCodeLine = 8034;
                             if ( Functions.TestForTrue  ( ( Functions.Find( "</LiveMeeting>" , STEMPSTRING ))) ) 
                                 { 
                                 __context__.SourceCodeLine = 8036;
-                                ISTART = (ushort) ( 1 ) ; 
+                                IPARSERSTATE = (ushort) ( 1 ) ; 
                                 } 
                             
                             else 
@@ -2410,7 +2410,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                         else 
                             { 
                             __context__.SourceCodeLine = 8043;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTART == 4) ))) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IPARSERSTATE == 4) ))) 
                                 { 
                                 __context__.SourceCodeLine = 8045;
                                 if ( Functions.TestForTrue  ( ( Functions.Find( "</Subject>" , STEMPSTRING ))) ) 
@@ -2426,7 +2426,7 @@ namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
                                         SSUBJECT  .UpdateValue ( Functions.Left ( SSUBJECT ,  (int) ( 230 ) )  ) ; }
                                     
                                     __context__.SourceCodeLine = 8054;
-                                    ISTART = (ushort) ( 1 ) ; 
+                                    IPARSERSTATE = (ushort) ( 1 ) ; 
                                     } 
                                 
                                 else 
