@@ -7,9 +7,7 @@ using Crestron.SimplSharpPro;                       	// For Basic SIMPL#Pro clas
 using Crestron.SimplSharpPro.CrestronThread;        	// For Threading
 using Crestron.SimplSharpPro.Ethernet;              	// For Ethernet
 using Crestron.SimplSharpPro.Diagnostics;		    	// For System Monitor Access
-using Crestron.SimplSharp.CrestronSockets;              // Added for handling TCP server object
 
-using System.Net.Mail;
 
 namespace UserModule_RVSE2_SCHEDULE_INTERFACE_WORKDAY_V7_1_
 {

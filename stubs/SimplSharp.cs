@@ -25,7 +25,6 @@ namespace Crestron.SimplSharp
 }
 
 namespace Crestron.SimplSharp.CrestronIO { }
-namespace Crestron.SimplSharp.CrestronSockets { }
 namespace Crestron.SimplSharp.CrestronThread { }
 namespace Crestron.SimplSharp.Reflection { }
 namespace Crestron.SimplSharpPro { }
